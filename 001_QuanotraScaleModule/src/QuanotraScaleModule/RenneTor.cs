@@ -1,0 +1,351 @@
+using Solvelio.Core;
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Diagnostics;
+using RestSharp;
+using System.Runtime.InteropServices;
+
+namespace Quanotra.RenneTor
+{
+    [ClassInterface(ClassInterfaceType.None)]
+    public class RenneTor : IRenneTor
+
+
+    {
+        private System.Threading.Thread threadThrowStatusUpdateEvent;
+        private System.Threading.Thread threadThrowErrorEvent;
+
+        private const string baseURL = "http://localhost:9696/api/";
+
+        public event StatusUpdateDelegate StatusUpdateEvent;
+        public event ErrorEventDelegate ErrorEvent;
+
+        private bool isOpen = true;
+
+        public RenneTor()
+        {
+            threadThrowStatusUpdateEvent = new System.Threading.Thread(SendStatusUpdateEvent);
+            threadThrowStatusUpdateEvent.Start();
+            threadThrowErrorEvent = new System.Threading.Thread(SendErrorEvent);
+            threadThrowErrorEvent.Start();
+        }
+        #region Mothodts/Function
+        public void SetStatusUpdateEventDelegateForTLB(long ptr)
+        {
+            IntPtr delegatePtr = new IntPtr(ptr);
+            StatusUpdateEvent += (StatusUpdateDelegate)Marshal.GetDelegateForFunctionPointer(
+                                 delegatePtr, typeof(StatusUpdateDelegate));
+        }
+        public void SetErrorEventDelegateForTLB(long ptr)
+        {
+            IntPtr delegatePtr = new IntPtr(ptr);
+            ErrorEvent += (ErrorEventDelegate)Marshal.GetDelegateForFunctionPointer(
+                                 delegatePtr, typeof(ErrorEventDelegate));
+        }
+        private void SendStatusUpdateEvent()
+        {
+            while (true)
+            {
+                Thread.Sleep(100);
+                if (!isOpen) continue;
+                if (StatusUpdateEvent != null)
+                {
+                    int status = (int)StatusUpdateEnum.SCAL_SUE_NOT_READY;
+
+                    var reponse = Request("getscalestatus", "", Method.GET, 500);
+                    if (reponse.StatusCode == System.Net.HttpStatusCode.OK)
+                    {
+                        status = UnboxingUtility.Unbox(reponse.Content, (int)StatusUpdateEnum.SCAL_SUE_NOT_READY);
+                    }
+                    StatusUpdateEvent(status);
+                }
+            }
+        }
+        private void SendErrorEvent()
+        {
+            while (true)
+            {
+                Thread.Sleep(100);
+                if (!isOpen) continue;
+                if (ErrorEvent != null)
+                {
+
+                    var reponse = Request("geterrorcode", "", Method.GET, 500);
+                    if (reponse.StatusCode == System.Net.HttpStatusCode.OK && reponse.Content.Length > 0)
+                    {
+                        var strError = reponse.Content.Split(new[] { "@" }, StringSplitOptions.RemoveEmptyEntries);
+                        if (strError.Length > 1)
+                        {
+                            int code = UnboxingUtility.Unbox(strError[0], -1);
+                            int extenderCode = UnboxingUtility.Unbox(strError[1], -1);
+
+                            if (code >= 0 && extenderCode >= 0)
+                            {
+                                ErrorEvent(code, extenderCode, 0, 0);
+                            }
+                        }
+                    }
+                }
+
+
+            }
+        }
+        public int TareWeight
+        {
+            get
+            {
+                var reponse = Request("gettareweight", "", Method.GET, 500);
+                if (reponse.StatusCode == System.Net.HttpStatusCode.OK &&!string.IsNullOrEmpty(reponse.Content))
+                {
+                    return UnboxingUtility.Unbox(reponse.Content, -1);
+                }
+                else
+                {
+                    return -1;
+                }
+            }
+        }
+
+        public decimal UnitPrice
+        {
+            get
+            {
+                var reponse = Request("getunitprice", "", Method.GET, 500);
+                if (reponse.StatusCode == System.Net.HttpStatusCode.OK && !string.IsNullOrEmpty(reponse.Content))
+                {
+                    return UnboxingUtility.Unbox(reponse.Content, 0);
+                }
+                else
+                {
+                    return 0;
+                }
+            }
+            set
+            {
+                Request($"setunitprice/{value}", "", Method.POST, 500);
+            }
+        }
+
+        public int WeightUnit
+        {
+            get
+            {
+               
+                var reponse = Request("weightunit", string.Empty, Method.GET, 500);
+                return UnboxingUtility.Unbox(reponse.Content, (int)WeightUnitEnum.SCAL_WU_KILOGRAM);
+            }
+        }
+
+        public void open(string logicalDeviceName)
+        {
+            try
+            {
+                if (!CheckIfProcessExist("QuanotraScaleModule"))
+                {
+                    throw new Exception("QuanotraScaleModule.exe is not running");
+                }
+                isOpen = true;
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+            }
+        }
+        private static bool CheckIfProcessExist(string sProcess)
+        {
+            try
+            {
+                string asmName = Assembly.GetExecutingAssembly().GetName().Name;
+                Process[] processes = Process.GetProcessesByName(sProcess);
+                if (processes.Length == 0)
+                {
+                    return false;
+                }
+
+                for (int i = 0; i < processes.Length; i++)
+                {
+                    if (processes[i].MainModule.FileName.Contains(sProcess))
+                    {
+                        return true;
+                    }
+                }
+                return false;
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.GetBaseException().Message);
+                return false;
+            }
+        }
+        public void close()
+        {
+            isOpen = false;
+           
+        }
+
+        public void clearInput()
+        {
+            Request("clearinput", string.Empty, Method.POST,500);
+        }
+
+        public void setSpecialTare(int mode, int data)
+        {
+            switch (mode)
+            {
+                case (int)SetSpecialTareModesEnum.SCAL_SST_DEFAULT:
+                case (int)SetSpecialTareModesEnum.SCAL_SST_MANUAL:
+                    Request($"pretare/{data.ToString()}", data.ToString(), Method.POST, 500);
+                    break;
+                case (int)SetSpecialTareModesEnum.SCAL_SST_PERCENT:
+                    break;
+                case (int)SetSpecialTareModesEnum.SCAL_SST_WEIGHTED:
+                    Request("tare", "", Method.POST, 500);
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        public decimal SalesPrice
+        {
+            get
+            {
+                var reponse = Request("getsalesprice", "", Method.GET, 500);
+                if (reponse.StatusCode == System.Net.HttpStatusCode.OK && !string.IsNullOrEmpty(reponse.Content))
+                {
+                    return UnboxingUtility.Unbox(reponse.Content, 0);
+                }
+                else
+                {
+                    return 0;
+                }
+               
+            }
+        }
+
+        public void displayText(string data)
+        {
+            Request("displaytext", data, Method.POST, 500);
+        }
+
+        public void setUnitPriceWithWeightUnit(decimal unitPrice, int weightUnit, int weightNumerator, int weightDenominator)
+        {
+            Request($"setunitpricewithweightunit/{unitPrice}/{weightUnit}/{weightNumerator}/{weightDenominator}", "", Method.POST, 500);
+        }
+        public void zeroScale()
+        {
+            Request("zeroscale", string.Empty, Method.GET, 500);
+        }
+        public void readWeight(out int weightData, int timeout)
+        {
+            var reponse = Request("readweight", string.Empty, Method.GET, 500);
+
+            if (reponse.StatusCode == System.Net.HttpStatusCode.OK)
+            {
+                weightData = UnboxingUtility.Unbox(reponse.Content, 0);
+            }
+            else 
+            {
+                weightData = 0;
+            }
+        }
+
+        private IRestResponse Request(string url,string body, Method method, int timeout = 500)
+        {
+            url = url.ToLower();
+            string apiComand = baseURL + url;
+            try
+            {
+
+                if (!isOpen && !url.Contains("showHideQuanotraScaleModule".ToLower()))
+                {
+                    if (ErrorEvent != null)
+                        ErrorEvent(0, 0, 0, 0);
+                    return new RestResponse() { StatusCode = System.Net.HttpStatusCode.BadRequest };
+                }
+
+                if (!CheckIfProcessExist("QuanotraScaleModule"))
+                {
+                    if (url.Contains("getscalestatus") || url.Contains("geterrorcode"))
+                    {
+                        return new RestResponse() { StatusCode = System.Net.HttpStatusCode.BadRequest };
+                    }
+                    throw new Exception("QuanotraScaleModule.exe is not running");
+                }
+
+                var client = new RestClient(apiComand);
+                var request = new RestRequest(method);
+                request.AddHeader("cache-control", "no-cache");   
+                request.AddHeader("content-type", "application/json");
+                request.AddParameter("application/json", body, ParameterType.RequestBody);
+                request.Timeout = timeout;
+                IRestResponse response = client.Execute(request);
+
+                return response;
+
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+            }
+            return new RestResponse() { StatusCode = System.Net.HttpStatusCode.BadRequest };
+        }
+        private bool CloseProcess(string sProcess)
+        {
+            try
+            {
+                string asmName = Assembly.GetExecutingAssembly().GetName().Name;
+                Process[] processes = Process.GetProcessesByName(sProcess);
+                if (processes.Length == 0)
+                {
+                    processes = Process.GetProcessesByName(sProcess + ".dll");
+                }
+
+                for (int i = 0; i < processes.Length; i++)
+                {
+                    if (processes[i].MainModule.FileName.Contains(sProcess + ".exe"))
+                    {
+                        processes[i].Kill();
+                    }
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.GetBaseException().Message);
+                return false;
+            }
+        }
+
+        #endregion
+
+        public void closeForTLB(string input)
+        {
+            close();
+        }
+
+
+        public void zeroScaleForTLB(string input)
+        {
+            zeroScale();
+        }
+
+        public void clearInputTLB(string input)
+        {
+            clearInput();
+        }
+
+        public void setPCSPriceWithQty(decimal price, int qty)
+        {
+            Request($"setPCSPriceWithQty/{price}/{qty}", "", Method.POST, 500);
+        }
+
+        public void showHideQuanotraScaleModule(int flag)
+        {
+            Request($"showHideQuanotraScaleModule/{flag}", "", Method.POST, 500);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Quanotra.TouchScale.Tvout
+{
+    public enum TvoutRunType
+    {
+        None,
+        PlayAdvertisement,
+        ShowScaleInfo
+    }
+
+}

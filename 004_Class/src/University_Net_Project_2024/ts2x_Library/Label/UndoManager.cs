@@ -1,0 +1,86 @@
+using System.Collections.Generic;
+
+namespace ts2x_Library.Label;
+
+internal class UndoManager : List<EditorItems>
+{
+	private int index = 0;
+
+	public event UndoEvent Onundo;
+
+	private void Printevent()
+	{
+		UndoOption undoOption = UndoOption.uoNULL;
+		if (base.Count > 0)
+		{
+			if (index == 0)
+			{
+				undoOption = UndoOption.uoRedo;
+			}
+			else if (index == base.Count - 1)
+			{
+				undoOption = UndoOption.uoUndo;
+			}
+			else if (index > 0)
+			{
+				undoOption = UndoOption.uoUndoRedo;
+			}
+			if (this.Onundo != null)
+			{
+				this.Onundo(this, undoOption);
+			}
+		}
+	}
+
+	public void Back(EditorItems items)
+	{
+		EditorItems editorItems = new EditorItems();
+		editorItems.Assign(items);
+		Add(editorItems);
+		index = base.Count - 1;
+		Printevent();
+	}
+
+	public void Resume(EditorItems sourceitems, EditorItems descource)
+	{
+		descource.Clear();
+		descource.Assign(sourceitems);
+	}
+
+	public EditorItems Prior()
+	{
+		EditorItems result = null;
+		if (index < 0)
+		{
+			index = 0;
+		}
+		if (index >= base.Count)
+		{
+			Printevent();
+			result = null;
+		}
+		else
+		{
+			Printevent();
+			result = base[index];
+		}
+		index--;
+		return result;
+	}
+
+	public EditorItems Next()
+	{
+		index++;
+		if (index >= base.Count)
+		{
+			index = base.Count - 1;
+		}
+		if (index < 0 || index >= base.Count)
+		{
+			Printevent();
+			return null;
+		}
+		Printevent();
+		return base[index];
+	}
+}

@@ -1,0 +1,14 @@
+using System.Reflection;
+
+[assembly: System.Reflection.AssemblyVersion("1.0.0.0")]
+[assembly: System.Reflection.AssemblyTitle("ZALDETOR")]
+[assembly: System.Reflection.AssemblyDescription("ZALDETOR")]
+[assembly: System.Reflection.AssemblyConfiguration("")]
+[assembly: System.Reflection.AssemblyCompany("")]
+[assembly: System.Reflection.AssemblyProduct("ZALDETOR")]
+[assembly: System.Reflection.AssemblyCopyright("")]
+[assembly: System.Reflection.AssemblyTrademark("")]
+[assembly: System.Reflection.AssemblyCulture("")]
+
+// The following GUID is for the ID of the typelib if this project is exposed to COM.
+[assembly: System.Runtime.InteropServices.Guid("C4A184BD-351B-40cc-953F-82FBD0B1C201")]
