@@ -116,7 +116,7 @@ namespace Quanotra.RenneTor
                 var reponse = Request("getunitprice", "", Method.GET, 500);
                 if (reponse.StatusCode == System.Net.HttpStatusCode.OK && !string.IsNullOrEmpty(reponse.Content))
                 {
-                    return UnboxingUtility.Unbox(reponse.Content, 0);
+                    return UnboxingUtility.Unbox(reponse.Content, 0m);
                 }
                 else
                 {
@@ -216,7 +216,7 @@ namespace Quanotra.RenneTor
                 var reponse = Request("getsalesprice", "", Method.GET, 500);
                 if (reponse.StatusCode == System.Net.HttpStatusCode.OK && !string.IsNullOrEmpty(reponse.Content))
                 {
-                    return UnboxingUtility.Unbox(reponse.Content, 0);
+                    return UnboxingUtility.Unbox(reponse.Content, 0m);
                 }
                 else
                 {
