@@ -3,6 +3,7 @@
 # "./build.sh test" then runs the tests under Mono and Xvfb and prints "N passed, N failed".
 set -euo pipefail
 cd "$(dirname "$0")"
+gcc -shared -fPIC -o stubs/TvOut/libTvOut.so stubs/TvOut/TvOut.c
 dotnet build Quanotra.sln -nologo -v q
 [ "${1:-}" = test ] || exit 0
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"

@@ -215,6 +215,7 @@ namespace Quanotra.TouchScale
         TS4,
         TS5,
         TS5S,
-        TSDB
+        TSDB,
+        None
     }
 }

@@ -54,7 +54,6 @@ namespace ts2x_Library
             serialport=new SerialPort();
             serialport.StopBits=StopBits.One;
             serialport.Parity=Parity.None;
-            serialport.DiscardNull=false;
             serialport.RtsEnable=true;
             serialport.DtrEnable=true;
             ccbaudrate1=new ccBaudRate();
@@ -477,7 +476,7 @@ namespace ts2x_Library
 					brinfo=ccbaudrate1.IndexOf(oldbaudrate);
 					if(brinfo!=null)
 					{
-						_index=brinfo.index*256;
+						_index=(uint)(brinfo.index*256);
 					}
                     
                     Fterminal = false;

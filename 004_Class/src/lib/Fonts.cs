@@ -3,6 +3,26 @@ using System.Collections.Generic;
 
 namespace ts2x_Library
 {
+    /// <summary>
+    /// 一个国家的打印字库: 编号 -> (名称, 字库号)
+    /// </summary>
+    public class Fonts : Dictionary<int, KeyValuePair<string, int>>
+    {
+        private int countryid = 0;
+        private string caption = "";
+        public int CountryId { get { return countryid; } }
+        public string Caption { get { return caption; } }
+        public Fonts(int countryId, string caption)
+        {
+            this.countryid = countryId;
+            this.caption = caption;
+        }
+        public void AddFont(int id, string name, int code)
+        {
+            this[id] = new KeyValuePair<string, int>(name, code);
+        }
+    }
+
     public class FontManagers : List<Fonts>
 
     {

@@ -986,7 +986,7 @@ namespace ts2x_Library
             byte[] outbuffer = new byte[256];
             if (Check(30025, buf, ref outbuffer, 0, 0))
             {
-                string txt = outbuffer[0].ToString("X") + outbuffer[0].ToString("X");
+                string txt = outbuffer[0].ToString("X") + outbuffer[1].ToString("X");
                 return txt;
             }
             else

@@ -70,6 +70,18 @@ namespace ts2x_Library.Label
         eltTAREWEIGHT = 97,
         eltImage = 98,
 
+        eltBigger = 16,
+        eltSmall = 17,
+        eltYear = 18,
+        eltProduce = 19,
+        eltLifecycle = 20,
+        eltEntText = 21,
+        eltEntNumeric = 22,
+        eltEntBarcode = 23,
+        eltEntDate = 24,
+        eltEntTime = 25,
+        eltShape = 26,
+
     }
 
     internal enum DataType { dtBIN, dtASC, dtBCD, dtDATE, dtDATETIME, dtTIME, dtBCDE }

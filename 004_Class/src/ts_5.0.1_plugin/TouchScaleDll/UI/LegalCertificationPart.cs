@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.IO;
 using Quanotra.TouchScale.Services;
 using Quanotra.TouchScale.Controls;
-using Quanotra.TouchScale.UI;
 
 
 namespace Quanotra.TouchScale
