@@ -10,6 +10,7 @@ runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tool
 set +e
 xvfb-run -a -s "-screen 0 1366x800x24" mono "$runner" tests/bin/Debug/net48/Quanotra.Tests.dll -noappdomain -xml tests/bin/results.xml
 status=$?
+pkill -f "$PWD/stubs/" || true
 set -e
 total=$(grep -o 'total="[0-9]*"' tests/bin/results.xml | head -1 | tr -dc 0-9)
 passed=$(grep -o 'passed="[0-9]*"' tests/bin/results.xml | head -1 | tr -dc 0-9)

@@ -54,10 +54,18 @@ namespace Quanotra.Tests
         /// </summary>
         public void SetWeight(int grams)
         {
+            this.Send(grams.ToString(), grams + " g");
+        }
+
+        /// <summary>
+        /// Writes a line to the stand-in's input and waits for its answer.
+        /// </summary>
+        public void Send(string line, string answer)
+        {
             int seen = this.Count;
-            this.process.StandardInput.WriteLine(grams);
+            this.process.StandardInput.WriteLine(line);
             this.process.StandardInput.Flush();
-            this.WaitFor(grams + " g", seen);
+            this.WaitFor(answer, seen);
         }
 
         public int Count
@@ -68,6 +76,17 @@ namespace Quanotra.Tests
                 {
                     return this.lines.Count;
                 }
+            }
+        }
+
+        /// <summary>
+        /// The lines written after the first lines already seen
+        /// </summary>
+        public List<string> Lines(int seen)
+        {
+            lock (this.lines)
+            {
+                return this.lines.Skip(seen).ToList();
             }
         }
 

@@ -2,7 +2,7 @@
 // It is a device, not part of the product. It answers HecrLink's packets (0xAA scale / 0xAB OP box header, command,
 // package number, body with CRC16) on UDP at this machine's loopback, port 5002 (HecrLink's port) or the first argument,
 // from its own state. The weight on the platter, in grams, comes from standard input (one number a line);
-// "battery <volts>" and "mains" set the power source. Every command and its effect is written to standard output.
+// "battery <volts>" and "mains" set the power source, "take" takes the printed label. Every command and its effect is written to standard output.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -29,8 +29,9 @@ namespace ScaleDevice
         private static int tareMode = 0;               // 0 none, 1 weighed tare, 2 pretare
         private static double batteryVolts = 0;        // 0: on mains
         private static byte receiptType = 0;
-        private static bool labelFormat = false;
+        private static int labelFormats = 0;             // a bit for each label number that has a format
         private static int labelsPrinted = 0;
+        private static bool labelWaiting = false;      // a printed label not yet taken
         private static DateTime counterStart = DateTime.Today;
         private static bool factoryMode = false;
         private static bool safeLocked = true;
@@ -84,6 +85,11 @@ namespace ScaleDevice
                     {
                         batteryVolts = double.Parse(words[1], CultureInfo.InvariantCulture);
                         Console.WriteLine("power: battery " + batteryVolts.ToString(CultureInfo.InvariantCulture) + " V");
+                    }
+                    else if (words[0] == "take")
+                    {
+                        labelWaiting = false;
+                        Console.WriteLine("label taken");
                     }
                     else if (words[0] == "mains")
                     {
@@ -215,9 +221,9 @@ namespace ScaleDevice
                     break;
                 case 0x5001:
                 case 0x5002:
-                    if (package == 0)
+                    if (command == 0x5001)
                     {
-                        labelFormat = true;
+                        labelFormats |= 1 << parameter;
                     }
                     Console.WriteLine((command == 0x5001 ? "label format" : "label map") + " " + parameter + " package " + package + ": " + body.Length + " bytes");
                     break;
@@ -231,6 +237,7 @@ namespace ScaleDevice
                 case 0x5008:
                     lastLabel = Label(labelContent.ToArray());
                     labelsPrinted++;
+                    labelWaiting = true;
                     Console.WriteLine("label printed: " + lastLabel);
                     break;
                 case 0x5005:
@@ -239,6 +246,7 @@ namespace ScaleDevice
                         return Refuse(ref reply, "reprint");
                     }
                     labelsPrinted++;
+                    labelWaiting = true;
                     Console.WriteLine("label reprinted: " + lastLabel);
                     break;
                 case 0x5006:
@@ -246,9 +254,9 @@ namespace ScaleDevice
                     break;
                 case 0x5007:
                     reply = command;
-                    byte flag = (byte)((gross > Capacity ? 0x08 : 0) | (batteryVolts > 0 && batteryVolts < 11.0 ? 0x80 : 0));
+                    byte flag = (byte)((labelWaiting ? 0x02 : 0) | (gross > Capacity ? 0x08 : 0) | (batteryVolts > 0 && batteryVolts < 11.0 ? 0x80 : 0));
                     int millivolts = (int)Math.Round(batteryVolts * 1000);
-                    return new byte[] { flag, receiptType, (byte)(labelFormat ? 1 : 0), 0, 0, (byte)(millivolts >> 8), (byte)millivolts, (byte)(batteryVolts > 0 ? 0x02 : 0) };
+                    return new byte[] { flag, receiptType, (byte)labelFormats, 0, 0, (byte)(millivolts >> 8), (byte)millivolts, (byte)(batteryVolts > 0 ? 0x02 : 0) };
                 case 0x500A:
                     receiptType = body[0];
                     Console.WriteLine("receipt type " + receiptType);

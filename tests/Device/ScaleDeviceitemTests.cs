@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using ts2x_Library;
 using Xunit;
 
@@ -71,6 +73,23 @@ namespace Quanotra.Tests.Device
             this.device.AddLabel(2, "1.250kg", 1);
             Assert.True(this.device.Print());
             this.scale.WaitFor("label printed: 7/1=Apples, 2/1=1.250kg", seen);
+        }
+    
+        [Fact]
+        public void DownloadALabelAndPrintItsMap()
+        {
+            string file = LabelTests.LabelFile();
+            int seen = this.scale.Count;
+            Assert.True(this.device.Downloadlabel(file));
+            this.scale.WaitFor("label format 2 package 0: 27 bytes", seen);
+            this.scale.WaitFor("label map 2 package 3: 464 bytes", seen);
+            labelitems values = new labelitems();
+            values.AddLabel(2, "0.875kg", 1);
+            Assert.True(this.device.Print(values));
+            this.scale.WaitFor("raster printed: 200 x 80 dots", seen);
+            Thread.Sleep(300);
+            Assert.Equal(1, this.scale.Lines(seen).Count(l => l.StartsWith("raster printed")));
+            File.Delete(file);
         }
     }
 }

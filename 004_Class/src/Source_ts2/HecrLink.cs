@@ -527,7 +527,9 @@ namespace ts2x_Library
                     }
                     return true;
                 case CommunicationMode.cmUDP:
-                    int i = udpclient.Send(buffer, buffer.Length);
+                    byte[] data = new byte[count];
+                    Array.Copy(buffer, offset, data, 0, count);
+                    int i = udpclient.Send(data, count);
                     if (i > 0) return true;
                     break;
             }

@@ -126,7 +126,7 @@ namespace Quanotra.TouchScale
         private static void ADPlay()
         {
             Size size = new Size(480, 360);
-            Bitmap canvas = new Bitmap(size.Width, size.Height, PixelFormat.Format16bppRgb565);
+            Bitmap canvas = new Bitmap(size.Width, size.Height, PixelFormat.Format32bppRgb);
             Graphics graphics = Graphics.FromImage(canvas);
             Brush background = new SolidBrush(Color.DarkGreen);
             graphics.FillRectangle(background, 0, 0, size.Width, size.Height);
@@ -180,13 +180,13 @@ namespace Quanotra.TouchScale
             Font font = new Font(FontName, 20f, FontStyle.Regular);
             Brush backBrush = new SolidBrush(BackColor);
             Brush foreBrush = new SolidBrush(ForeColor);
-            marqueebmp = new Bitmap(480, 32, PixelFormat.Format16bppRgb565);
+            marqueebmp = new Bitmap(480, 32, PixelFormat.Format32bppRgb);
             marqeegr = Graphics.FromImage(marqueebmp);
             for (int i = 0; i < TestMsg.Length; i++)
             {
                 int width = (int)marqeegr.MeasureString(TestMsg[i], font).Width + 960;
                 int height = 32;
-                Msgbmp[i] = new Bitmap(width, height, PixelFormat.Format16bppRgb565);
+                Msgbmp[i] = new Bitmap(width, height, PixelFormat.Format32bppRgb);
                 using (Graphics msgGraphics = Graphics.FromImage(Msgbmp[i]))
                 {
                     msgGraphics.FillRectangle(backBrush, 0, 0, width, height);
