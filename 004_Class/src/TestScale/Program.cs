@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using Solvelio.TouchScale.BusinessLayer.BasePages;
-using Solvelio.TouchScale.Forms;
-using Solvelio.TouchScale.Properties;
-using Solvelio.TouchScale;
+using Quanotra.TouchScale.Forms;
+using TestScale.Properties;
 using ts2x_Library;
 using Quanotra.TouchScale;
 
@@ -18,7 +16,7 @@ namespace TestScale
         static void Main()
         {
             String scaleDllPath = Quanotra.TouchScale.Common.applicationStartupPath
-                + @"\" + "Solvelio.TS.dll";
+                + System.IO.Path.DirectorySeparatorChar + "Solvelio.TS.dll";
 
             Quanotra.TouchScale.Common.CheckScaleDllExist(scaleDllPath);
             Quanotra.TouchScale.Common.CheckDllSum();
