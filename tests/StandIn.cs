@@ -112,7 +112,7 @@ namespace Quanotra.Tests
 
         public void Dispose()
         {
-            this.process.Kill();
+            if (!this.process.HasExited) this.process.Kill();
             this.process.WaitForExit();
         }
     }
