@@ -1,42 +1,20 @@
 using System.Drawing;
-using System.Windows.Forms;
 
 namespace Quanotra.TouchScale.Controls
 {
     /// <summary>
     /// A label that draws its digits as seven segments, like the display of a scale.
     /// </summary>
-    public class SevenSegmentLabel : Control, IDrawToImage
+    public class SevenSegmentLabel : TitleLabel
     {
         // segments a (top), b, c, d (bottom), e, f, g (middle) of 0-9
         private static readonly byte[] digits = { 0x3F, 0x06, 0x5B, 0x4F, 0x66, 0x6D, 0x7D, 0x07, 0x7F, 0x6F };
-        private Color borderColor = Color.Black;
-        private int borderWidth = 0;
-        private StringAlignment textAlignment = StringAlignment.Far;
         private Size charSize = new Size(22, 45);
         private int elementWidth = 6;
 
         public SevenSegmentLabel()
         {
-            this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
-        }
-
-        public Color BorderColor
-        {
-            get { return this.borderColor; }
-            set { this.borderColor = value; this.Invalidate(); }
-        }
-
-        public int BorderWidth
-        {
-            get { return this.borderWidth; }
-            set { this.borderWidth = value; this.Invalidate(); }
-        }
-
-        public StringAlignment TextAlignment
-        {
-            get { return this.textAlignment; }
-            set { this.textAlignment = value; this.Invalidate(); }
+            this.TextAlignment = StringAlignment.Far;
         }
 
         /// <summary>
@@ -57,24 +35,12 @@ namespace Quanotra.TouchScale.Controls
             set { this.elementWidth = value; this.Invalidate(); }
         }
 
-        protected override void OnTextChanged(System.EventArgs e)
-        {
-            base.OnTextChanged(e);
-            this.Invalidate();
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            this.DrawControl(e.Graphics);
-            base.OnPaint(e);
-        }
-
         private int CellWidth(char c)
         {
             return (c == '.' || c == ',') ? this.elementWidth * 2 : this.charSize.Width + this.elementWidth;
         }
 
-        public void DrawControl(Graphics graphics)
+        public override void DrawControl(Graphics graphics)
         {
             using (SolidBrush back = new SolidBrush(this.BackColor))
             {
@@ -88,8 +54,8 @@ namespace Quanotra.TouchScale.Controls
             }
             Rectangle area = new Rectangle(this.Padding.Left, this.Padding.Top, this.Width - this.Padding.Horizontal, this.Height - this.Padding.Vertical);
             int x = area.Left;
-            if (this.textAlignment == StringAlignment.Center) x = area.Left + (area.Width - width) / 2;
-            if (this.textAlignment == StringAlignment.Far) x = area.Right - width + this.elementWidth;
+            if (this.TextAlignment == StringAlignment.Center) x = area.Left + (area.Width - width) / 2;
+            if (this.TextAlignment == StringAlignment.Far) x = area.Right - width + this.elementWidth;
             int y = area.Top + (area.Height - this.charSize.Height) / 2;
             int w = this.charSize.Width, h = this.charSize.Height, t = this.elementWidth;
             using (SolidBrush fore = new SolidBrush(this.ForeColor))
@@ -118,7 +84,7 @@ namespace Quanotra.TouchScale.Controls
                     x += this.CellWidth(c);
                 }
             }
-            ControlPaintEx.DrawBorder(graphics, this.ClientRectangle, this.borderWidth, this.borderColor);
+            ControlPaintEx.DrawBorder(graphics, this.ClientRectangle, this.BorderWidth, this.BorderColor);
         }
     }
 }

@@ -53,7 +53,7 @@ namespace Quanotra.TouchScale.Controls
             base.OnPaint(e);
         }
 
-        public void DrawControl(Graphics graphics)
+        public virtual void DrawControl(Graphics graphics)
         {
             using (SolidBrush back = new SolidBrush(this.BackColor))
             {
