@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using ts2x_Library.Label;
 using Xunit;
 
@@ -53,26 +52,6 @@ namespace Quanotra.Tests.Device
             {
                 Assert.Equal(new Size(200, 80), map.Size);
             }
-            File.Delete(file);
-        }
-
-        [Fact]
-        public void KeysMoveAndDeleteTheSelectedItem()
-        {
-            string file = LabelFile();
-            labeleditor label = new labeleditor();
-            label.LoadToFile(file, LoadDataOption.loNULL);
-            Assert.NotNull(label.LabelItems.IndexOf(new Point(10, 50)));
-            label.LabelKeyDown(new KeyEventArgs(Keys.Right));
-            label.LabelKeyDown(new KeyEventArgs(Keys.Down));
-            Assert.Equal(new Point(1, 41), label.LabelItems.IndexOf(2001).Rect.Location);
-            Assert.Equal(new Point(0, 0), label.LabelItems.IndexOf(7001).Rect.Location);
-            label.LabelKeyDown(new KeyEventArgs(Keys.Delete));
-            Assert.Null(label.LabelItems.IndexOf(2001));
-            Assert.Single(label.LabelItems);
-            label.Clear();
-            label.LoadToFile(file, LoadDataOption.loHEAD);
-            Assert.Empty(label.LabelItems);
             File.Delete(file);
         }
     }

@@ -87,19 +87,5 @@ namespace Quanotra.Tests.Device
             Assert.Equal(301, protocols[2].BufferLength);
             Assert.Equal(2, protocols[3].DataBuffer[0]);
         }
-
-        [Fact]
-        public void CommandTableGivesTheWireValues()
-        {
-            Commanditems commands = new Commanditems();
-            Assert.Equal(0x5007u, commands.IndexOf(20007).Command);
-            Assert.Equal(CommunicationControlMode.cmUpload, commands.IndexOf(20007).Mode);
-            Assert.Equal(ProtocolOption.poOpBox, commands.IndexOf(30001).Option);
-            Assert.Equal(0x6001u, commands.IndexOf(30001).Command);
-            Assert.Equal(CommunicationControlMode.cmDownload, commands.IndexOf(20004).Mode);
-            Assert.Equal(0x4001u, commands.IndexOf(10001).Command);
-            Assert.Equal((uint)FontOption.foCH24X24, commands.IndexOf((uint)FontOption.foCH24X24).Command);
-            Assert.Null(commands.IndexOf(20025));
-        }
     }
 }

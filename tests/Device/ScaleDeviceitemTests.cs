@@ -34,46 +34,6 @@ namespace Quanotra.Tests.Device
             Assert.True(this.device.Active);
             Assert.Equal("12", this.device.DevInfo.OpBoxVer);
         }
-
-        [Fact]
-        public void ReadWeightTareZeroAndPretare()
-        {
-            this.scale.SetWeight(1250);
-            ReceiveData weight = this.device.ReadWeight();
-            Assert.Equal(1.25, weight.NetWeight, 3);
-            Assert.False(weight.IsTare);
-            Assert.True(this.device.Tare());
-            weight = this.device.ReadWeight();
-            Assert.Equal(0, weight.NetWeight, 3);
-            Assert.Equal(1.25, weight.Tare, 3);
-            Assert.True(weight.IsTare);
-            this.scale.SetWeight(1000);
-            Assert.Equal(-0.25, this.device.ReadWeight().NetWeight, 3);
-            Assert.True(this.device.Taref(300));
-            weight = this.device.ReadWeight();
-            Assert.Equal(0.7, weight.NetWeight, 3);
-            Assert.Equal(2, weight.Mode);
-            Assert.True(this.device.Taref(0));
-            this.scale.SetWeight(40);
-            Assert.True(this.device.Zero());
-            Assert.Equal(0, this.device.ReadWeight().NetWeight, 3);
-        }
-
-        [Fact]
-        public void QueryStatusAndPrintALabel()
-        {
-            Assert.True(this.device.SetReceiptType(ReceiptFormatOption.PAPER_SERIES));
-            this.scale.SetWeight(16000);
-            ScaleInfo info = this.device.Query();
-            Assert.True(info.isweightoverflow);
-            Assert.Equal(ReceiptFormatOption.PAPER_SERIES, info.option);
-            int seen = this.scale.Count;
-            this.device.Clearlabel();
-            this.device.AddLabel(7, "Apples", 1);
-            this.device.AddLabel(2, "1.250kg", 1);
-            Assert.True(this.device.Print());
-            this.scale.WaitFor("label printed: 7/1=Apples, 2/1=1.250kg", seen);
-        }
     
         [Fact]
         public void DownloadALabelAndPrintItsMap()

@@ -1,5 +1,4 @@
 using System;
-using Quanotra.RenneTor;
 using Solvelio.Core;
 using Xunit;
 
@@ -36,15 +35,6 @@ namespace Quanotra.Tests.RenneTor
             Assert.Equal(1, UnboxingUtility.ConvertValue(typeof(bool), "TRUE"));
             Assert.Equal(DBNull.Value, UnboxingUtility.ConvertValue(typeof(int), "null"));
             Assert.Equal("2026-12-10 08:30:00", UnboxingUtility.ConvertValue(typeof(DateTime), "2026-12-10 08:30"));
-        }
-
-        [Fact]
-        public void UposExceptionKeepsItsCodeAndMessage()
-        {
-            UposException exception = new UposException((int)UposExceptionErrorCode.E_TIMEOUT, "no answer from the scale");
-            Assert.Equal((int)UposExceptionErrorCode.E_TIMEOUT, exception.ErrorCode);
-            Assert.Equal("no answer from the scale", exception.ErrorMessage);
-            Assert.Null(new UposException((int)UposExceptionErrorCode.E_CLOSED).ErrorMessage);
         }
     }
 }

@@ -48,6 +48,7 @@ namespace Quanotra.Tests.TestScale
                 Button[] buttons = form.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().ToArray();
                 this.scale.SetWeight(200);
                 WaitFor(() => netWeight.Text == "0.200");
+                WaitFor(() => part.Controls.Find("lblDateTime", true)[0].Text == DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
                 buttons.Single(b => b.Text == "Zero").PerformClick();
                 WaitFor(() => netWeight.Text == "0.000");
                 this.scale.SetWeight(500);

@@ -57,14 +57,10 @@ namespace Quanotra.Tests.TouchScale
 
         private static Bitmap Capture(object weightInfo)
         {
-            string folder = Path.GetDirectoryName(IOUtility.ApplicationStartupPath);
-            string prefix = Path.GetFileName(IOUtility.ApplicationStartupPath) + "\\TvoutCapture\\";
-            foreach (string old in Directory.GetFiles(folder, prefix + "*.bmp"))
-            {
-                File.Delete(old);
-            }
+            string folder = Path.Combine(IOUtility.ApplicationStartupPath, "TvoutCapture");
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
             new TvoutSecondDisplay().ShowTvOutSecondDisplay(weightInfo, true);
-            string file = Assert.Single(Directory.GetFiles(folder, prefix + "*.bmp"));
+            string file = Assert.Single(Directory.GetFiles(folder, "*.bmp"));
             Bitmap capture;
             using (Bitmap saved = new Bitmap(file))
             {

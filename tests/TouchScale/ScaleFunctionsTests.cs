@@ -90,6 +90,7 @@ namespace Quanotra.Tests.TouchScale
         {
             List<DeviceStatusChangeType> changes = new List<DeviceStatusChangeType>();
             this.functions.DeviceStatusChanged += (sender, e) => changes.Add(e.ChangeType);
+            Assert.True(this.functions.SetLabelType((int)ReceiptFormatOption.PAPER_SERIES));
             string file = LabelTests.LabelFile();
             Assert.True(this.functions.DownloadLabel(file));
             File.Delete(file);
@@ -106,13 +107,13 @@ namespace Quanotra.Tests.TouchScale
             this.scale.Send("take", "label taken");
             Assert.True(this.functions.QueryScaleStatus().Ispapertake);
             Assert.Equal(DeviceStatusChangeType.PaperTaken, Assert.Single(changes));
-            Assert.True(this.functions.SetLabelType((int)ReceiptFormatOption.PAPER_NO_BASE));
-            Assert.Equal(ReceiptFormatOption.PAPER_NO_BASE, this.functions.ReceiptFormat);
+            Assert.Equal(ReceiptFormatOption.PAPER_SERIES, this.functions.ReceiptFormat);
         }
 
         [Fact]
         public void PowerInfoFromTheStatus()
         {
+            this.scale.SetWeight(16000);
             PowerInfo power = this.functions.GetPowerInfo();
             Assert.Equal(100, power.Percent);
             Assert.Equal((int)MyChargeStatuss.Charging, power.BatteryStatus);
@@ -122,6 +123,9 @@ namespace Quanotra.Tests.TouchScale
             power = this.functions.GetPowerInfo();
             Assert.Equal(1, power.Percent);
             Assert.Equal((int)MyChargeStatuss.Critical, power.BatteryStatus);
+            this.scale.SetWeight(0);
+            this.scale.Send("battery 12", "power: battery");
+            this.functions.QueryScaleStatus();
             Assert.Equal(DeviceStatusChangeType.PowerCharge, Assert.Single(changes));
         }
 

@@ -31,7 +31,12 @@ namespace TestScale
             this.Controls.Add(legalPart);
             this.Controls.Add(buttons);
             this.timer.Interval = 200;
-            this.timer.Tick += (sender, e) => this.scale.RefreshWeightInfo();
+            this.timer.Tick += (sender, e) =>
+            {
+                this.scale.RefreshWeightInfo();
+                legalPart.RefreshDateTime(DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
+                legalPart.PowerInfo = this.scale.GetPowerInfo();
+            };
             this.timer.Start();
             this.FormClosed += (sender, e) => this.timer.Stop();
         }

@@ -14,6 +14,7 @@ namespace Quanotra.TouchScale
         private ScaleDeviceitem device = new ScaleDeviceitem();
         private TSWeightInfo weightInfo = new TSWeightInfo();
         private ScaleInfo lastScaleInfo = null;
+        private ScaleInfo lastDetailsInfo = null;
         private ReceiptFormatOption receiptFormat = ReceiptFormatOption.PAPER_LABEL;
         private bool isHasBattery = false;
 
@@ -178,9 +179,12 @@ namespace Quanotra.TouchScale
             if (info == null) return;
             ScaleInfo last = this.lastScaleInfo;
             this.lastScaleInfo = info;
+            if (last != null && info.Ispapertake != last.Ispapertake) this.RaiseDeviceStatus(DeviceStatusChangeType.PaperTaken, info);
+            if (info.isok) return;
+            last = this.lastDetailsInfo;
+            this.lastDetailsInfo = info;
             this.receiptFormat = info.option;
             if (last == null) return;
-            if (info.Ispapertake != last.Ispapertake) this.RaiseDeviceStatus(DeviceStatusChangeType.PaperTaken, info);
             if (info.option != last.option) this.RaiseDeviceStatus(DeviceStatusChangeType.ReceiptChanged, info);
             if (info.isbattery_flag != last.isbattery_flag || info.ischargeoff != last.ischargeoff) this.RaiseDeviceStatus(DeviceStatusChangeType.PowerCharge, info);
         }

@@ -54,9 +54,9 @@ namespace Quanotra.TouchScale
                 myBitMap = ControlPaintEx.ControlToBitmap(CurrentSecondDisplayPage);
                 if (isSaveTvoutImage)
                 {
-                    string captureFolder = IOUtility.ApplicationStartupPath + "\\TvoutCapture";
+                    string captureFolder = IOUtility.ApplicationStartupPath + Path.DirectorySeparatorChar + "TvoutCapture";
                     if (!Directory.Exists(captureFolder)) Directory.CreateDirectory(captureFolder);
-                    myBitMap.Save(captureFolder + "\\" + DateTime.Now.ToString("HHmmss") + ".bmp", ImageFormat.Bmp);
+                    myBitMap.Save(captureFolder + Path.DirectorySeparatorChar + DateTime.Now.ToString("HHmmss") + ".bmp", ImageFormat.Bmp);
                 }
                 else
                 {

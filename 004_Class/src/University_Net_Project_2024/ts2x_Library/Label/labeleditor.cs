@@ -220,17 +220,6 @@ internal class labeleditor : Control
 		Invalidate();
 	}
 
-	protected override void OnMouseDown(MouseEventArgs e)
-	{
-		base.OnMouseDown(e);
-		foreach (EditorItem item in labelitems)
-		{
-			item.Option = SelectOption.soNULL;
-		}
-		labelitems.IndexOf(new Point(e.X / coefficient, e.Y / coefficient));
-		Invalidate();
-	}
-
 	protected override void OnPaint(PaintEventArgs e)
 	{
 		using (Bitmap bitmap = Getmap(string.Empty))
