@@ -113,7 +113,6 @@ namespace Quanotra.Tests.TouchScale
         [Fact]
         public void PowerInfoFromTheStatus()
         {
-            this.scale.SetWeight(16000);
             PowerInfo power = this.functions.GetPowerInfo();
             Assert.Equal(100, power.Percent);
             Assert.Equal((int)MyChargeStatuss.Charging, power.BatteryStatus);
@@ -123,10 +122,9 @@ namespace Quanotra.Tests.TouchScale
             power = this.functions.GetPowerInfo();
             Assert.Equal(1, power.Percent);
             Assert.Equal((int)MyChargeStatuss.Critical, power.BatteryStatus);
-            this.scale.SetWeight(0);
-            this.scale.Send("battery 12", "power: battery");
+            this.scale.Send("mains", "power: mains");
             this.functions.QueryScaleStatus();
-            Assert.Equal(DeviceStatusChangeType.PowerCharge, Assert.Single(changes));
+            Assert.Equal(new List<DeviceStatusChangeType> { DeviceStatusChangeType.PowerCharge, DeviceStatusChangeType.PowerCharge }, changes);
         }
 
         [Fact]

@@ -180,13 +180,13 @@ namespace Quanotra.TouchScale
             ScaleInfo last = this.lastScaleInfo;
             this.lastScaleInfo = info;
             if (last != null && info.Ispapertake != last.Ispapertake) this.RaiseDeviceStatus(DeviceStatusChangeType.PaperTaken, info);
+            if (last != null && (info.isbattery_flag != last.isbattery_flag || info.ischargeoff != last.ischargeoff)) this.RaiseDeviceStatus(DeviceStatusChangeType.PowerCharge, info);
             if (info.isok) return;
             last = this.lastDetailsInfo;
             this.lastDetailsInfo = info;
             this.receiptFormat = info.option;
             if (last == null) return;
             if (info.option != last.option) this.RaiseDeviceStatus(DeviceStatusChangeType.ReceiptChanged, info);
-            if (info.isbattery_flag != last.isbattery_flag || info.ischargeoff != last.ischargeoff) this.RaiseDeviceStatus(DeviceStatusChangeType.PowerCharge, info);
         }
 
         private void RaiseDeviceStatus(DeviceStatusChangeType type, ScaleInfo info)
