@@ -35,7 +35,7 @@ namespace RenneTorExample
             {
                 Console.WriteLine("status events: " + string.Join(", ", statuses));
             }
-            // the driver's event threads never end by themselves
+            // ends at once: under Mono, returning from Main aborts the driver's event threads, and one inside a request would show its message box
             Environment.Exit(0);
         }
     }

@@ -41,6 +41,8 @@ namespace Quanotra.Tests.Device
             Assert.Equal(new byte[] { 0x26, 0x12, 0x10 }, this.ToBuffer(DataType.dtDATE, new DateTime(2026, 12, 10), 3));
             Assert.Equal(new DateTime(2026, 12, 10), this.FromBuffer(DataType.dtDATE, new byte[] { 0x26, 0x12, 0x10 }));
             Assert.Equal(new byte[] { 0x26, 0x12, 0x10, 0x08, 0x30, 0x15 }, this.ToBuffer(DataType.dtDATETIMESS, "261210083015", 6));
+            Assert.Equal(new DateTime(2026, 12, 10, 8, 30, 0), this.FromBuffer(DataType.dtDATETIME, new byte[] { 0x26, 0x12, 0x10, 0x08, 0x30, 0x15 }));
+            Assert.Equal(new DateTime(2026, 12, 10, 8, 30, 15), this.FromBuffer(DataType.dtDATETIMESS, new byte[] { 0x26, 0x12, 0x10, 0x08, 0x30, 0x15 }));
             Assert.Equal(new byte[] { 0x08, 0x30 }, this.ToBuffer(DataType.dtTIME, new DateTime(2026, 12, 10, 8, 30, 0), 2));
             Assert.Equal(0x12, this.encoding.Hi(0x1234));
             Assert.Equal(0x34, this.encoding.Lo(0x1234));

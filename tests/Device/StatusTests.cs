@@ -34,12 +34,15 @@ namespace Quanotra.Tests.Device
         }
 
         [Fact]
-        public void ScaleInfoReadsTheStatusOnlyWhenAFlagIsSet()
+        public void ScaleInfoReadsTheStatusFlagsReceiptFormatAndPower()
         {
             ScaleInfo info = new ScaleInfo();
             info.execute(new byte[] { 0, 1, 1, 0, 0, 0x2F, 0xA8, 0x02 });
             Assert.True(info.isok);
-            Assert.Equal(0, info.bat_vol);
+            Assert.Equal(ReceiptFormatOption.PAPER_SERIES, info.option);
+            Assert.Equal(1, info.labelfileexists);
+            Assert.Equal(12200, info.bat_vol);
+            Assert.True(info.isbattery_flag);
             info.execute(new byte[] { 0xC2, 1, 1, 0x01, 0x02, 0x2A, 0x94, 0x03 });
             Assert.False(info.isok);
             Assert.False(info.Ispapertake);

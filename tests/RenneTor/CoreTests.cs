@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using Solvelio.Core;
 using Xunit;
 
@@ -18,6 +20,18 @@ namespace Quanotra.Tests.RenneTor
             Assert.False(UnboxingUtility.Unbox("False", true));
             Assert.Equal("7", UnboxingUtility.Unbox(7, "x"));
             Assert.Equal(5, UnboxingUtility.Unbox<int?>(DBNull.Value, 5));
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                int result = 0;
+                Assert.Equal(12, UnboxingUtility.Unbox("12.7", 0));
+                Assert.False(UnboxingUtility.IsInt(3.25m, ref result));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -45,7 +46,7 @@ namespace Quanotra.Tests.RenneTor
         }
 
         /// <summary>
-        /// Opens a driver; its two endless event threads are made background threads so the test run can end.
+        /// Opens a driver; its two endless event threads are background threads, so the test run can end.
         /// </summary>
         private static Quanotra.RenneTor.RenneTor Open()
         {
@@ -53,7 +54,7 @@ namespace Quanotra.Tests.RenneTor
             foreach (string name in new[] { "threadThrowStatusUpdateEvent", "threadThrowErrorEvent" })
             {
                 Thread thread = (Thread)typeof(Quanotra.RenneTor.RenneTor).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(driver);
-                thread.IsBackground = true;
+                Assert.True(thread.IsBackground);
             }
             driver.open("Scale");
             return driver;
@@ -157,6 +158,17 @@ namespace Quanotra.Tests.RenneTor
             Assert.Equal(2.49m, this.driver.UnitPrice);
             Assert.Equal((int)WeightUnitEnum.SCAL_WU_KILOGRAM, this.driver.WeightUnit);
             Assert.Equal(3.74m, this.driver.SalesPrice);
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                this.driver.UnitPrice = 3.49m;
+                Assert.Equal(3.49m, this.driver.UnitPrice);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -118,6 +118,10 @@ namespace Quanotra.Tests.TouchScale
             Assert.Equal((int)MyChargeStatuss.Charging, power.BatteryStatus);
             List<DeviceStatusChangeType> changes = new List<DeviceStatusChangeType>();
             this.functions.DeviceStatusChanged += (sender, e) => changes.Add(e.ChangeType);
+            this.scale.Send("battery 12.2", "power: battery");
+            power = this.functions.GetPowerInfo();
+            Assert.Equal(64, power.Percent);
+            Assert.Equal((int)MyChargeStatuss.High, power.BatteryStatus);
             this.scale.Send("battery 10.9", "power: battery");
             power = this.functions.GetPowerInfo();
             Assert.Equal(1, power.Percent);

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading.Tasks;
 using Quanotra.Tests.Device;
 using Quanotra.TouchScale;
+using ts2x_Library;
 using Xunit;
 
 namespace Quanotra.Tests.TouchScale
@@ -63,6 +65,20 @@ namespace Quanotra.Tests.TouchScale
             this.serial.WaitFor("firmware: start", seen);
             this.serial.WaitFor("firmware: page 3", seen);
             this.serial.WaitFor("firmware: 4 pages received", seen);
+            Assert.True(this.functions.UpdateFirmware(file));
+            Assert.Equal(8, progress.Count);
+        }
+
+        [Fact]
+        public void HecrLinkOpensAndClosesTheSerialPortWhileTheDeviceIsSilent()
+        {
+            HecrLink link = new HecrLink();
+            link.mode = CommunicationMode.cmCOM;
+            link.portname = PortName;
+            link.baudrate = 115200;
+            Task<bool> open = Task.Run(() => link.open());
+            Assert.True(open.Wait(3000) && open.Result);
+            Assert.True(Task.Run(() => link.close()).Wait(3000));
         }
 
         [Fact]

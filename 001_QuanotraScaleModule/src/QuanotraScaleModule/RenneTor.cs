@@ -28,8 +28,10 @@ namespace Quanotra.RenneTor
         public RenneTor()
         {
             threadThrowStatusUpdateEvent = new System.Threading.Thread(SendStatusUpdateEvent);
+            threadThrowStatusUpdateEvent.IsBackground = true;
             threadThrowStatusUpdateEvent.Start();
             threadThrowErrorEvent = new System.Threading.Thread(SendErrorEvent);
+            threadThrowErrorEvent.IsBackground = true;
             threadThrowErrorEvent.Start();
         }
         #region Mothodts/Function
@@ -125,7 +127,7 @@ namespace Quanotra.RenneTor
             }
             set
             {
-                Request($"setunitprice/{value}", "", Method.POST, 500);
+                Request($"setunitprice/{UnboxingUtility.ToString(value)}", "", Method.POST, 500);
             }
         }
 
@@ -233,7 +235,7 @@ namespace Quanotra.RenneTor
 
         public void setUnitPriceWithWeightUnit(decimal unitPrice, int weightUnit, int weightNumerator, int weightDenominator)
         {
-            Request($"setunitpricewithweightunit/{unitPrice}/{weightUnit}/{weightNumerator}/{weightDenominator}", "", Method.POST, 500);
+            Request($"setunitpricewithweightunit/{UnboxingUtility.ToString(unitPrice)}/{weightUnit}/{weightNumerator}/{weightDenominator}", "", Method.POST, 500);
         }
         public void zeroScale()
         {
@@ -340,7 +342,7 @@ namespace Quanotra.RenneTor
 
         public void setPCSPriceWithQty(decimal price, int qty)
         {
-            Request($"setPCSPriceWithQty/{price}/{qty}", "", Method.POST, 500);
+            Request($"setPCSPriceWithQty/{UnboxingUtility.ToString(price)}/{qty}", "", Method.POST, 500);
         }
 
         public void showHideQuanotraScaleModule(int flag)

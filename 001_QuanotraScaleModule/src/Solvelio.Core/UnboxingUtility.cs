@@ -80,7 +80,7 @@ namespace Solvelio.Core
             if (string.IsNullOrEmpty(ToString(value)))
                 return defaultValue;
             string strConvertValue = ToString(value);
-            int id = strConvertValue.IndexOf(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+            int id = strConvertValue.IndexOf(CultureInfo.InvariantCulture.NumberFormat.NumberDecimalSeparator);
             if (id >= 0)
             {
                 strConvertValue = strConvertValue.Substring(0, id);
@@ -210,7 +210,7 @@ namespace Solvelio.Core
         {
             if (IsInt(text.ToString())) { result = Convert.ToInt32(text); return true; }
 
-            string[] arr = text.ToString().Split('.');
+            string[] arr = text.ToString(CultureInfo.InvariantCulture).Split('.');
             if (arr.Count() == 1)
             {
                 result = Convert.ToInt32(text);

@@ -43,7 +43,7 @@
               {
                   isok = true;
               }
-              else
+              // the status bits, then the receipt format, label files and power, which every status carries
               {
                   if ((flag & 0x01) == 0x01)
                   {

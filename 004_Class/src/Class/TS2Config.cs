@@ -9,7 +9,7 @@
           public static string CreateDir(string name)
           {
 
-              return System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\" + name;
+              return System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + name;
 
           }
       }

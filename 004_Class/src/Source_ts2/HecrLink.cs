@@ -44,7 +44,7 @@ namespace ts2x_Library
         private bool iserrask=false;
         private bool queryisautomatic=true;
         private bool isCloseing=false;
-        private bool isComplete=false;
+        private bool isComplete=true;
 
         //++++++++++++++++++++++++++++++++++
         public HecrLink()
@@ -174,6 +174,7 @@ namespace ts2x_Library
                 isComplete = true;
                 return;
             }
+            isComplete = false;
             try
             {
                 ReceiveData();
@@ -181,6 +182,7 @@ namespace ts2x_Library
             catch
             {
             }
+            isComplete = true;
         }
 
         //++++++++++++++
@@ -188,7 +190,6 @@ namespace ts2x_Library
         {
             int rt = 10;
             Byte[] wbuf1 = new Byte[BufLen];
-            int rl = 0;
             bool bl=false;
 
             using (MemoryStream ms = new MemoryStream(BufLen))
@@ -216,12 +217,12 @@ namespace ts2x_Library
                 bool rid = protocols.Execute(ms);
                 if (rid)
                 {
-                    receivelength = rl;
                     for (int i = 0; i < protocols.Count; i++)
                     {
                         if (bl) break;
                         Protocol p = protocols[i];
                         freceivebuf = p.DataBuffer;
+                        receivelength = p.BufferLength;
 
                         if (p.Option == ProtocolOption.poOpBox)
 						{
@@ -656,7 +657,7 @@ namespace ts2x_Library
                         if (!serialport.IsOpen)
                         {
                             isCloseing = false;
-                            isComplete = false;
+                            isComplete = true;
                             serialport.DataReceived += new SerialDataReceivedEventHandler(serialport_DataReceived);                           
                             serialport.BaudRate = fbaudrate;
                             serialport.PortName = fportname;
@@ -664,7 +665,7 @@ namespace ts2x_Library
                             try
                             {
                                 serialport.Open();
-                                serialport.ReadByte();
+                                serialport.DiscardInBuffer();
                             }
                             catch
                             {

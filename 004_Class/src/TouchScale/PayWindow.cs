@@ -9,7 +9,7 @@ namespace Quanotra.TouchScale
         private const string UseFontName = "Arial";
 
         private static string payLine1Content = "Welcome";
-        private static string payLine2Content = "Now" + DateTime.Now.ToString(" yyyy-MM-dd HH:mm");
+        private static string payLine2Content = null;
 
         private Graphics gr;
         private int Minute;
@@ -79,7 +79,7 @@ namespace Quanotra.TouchScale
         {
             Clear();
             gr.DrawString(payLine1Content, payfn1, paybr, 10f, 6f);
-            gr.DrawString(payLine2Content, payfn2, paybr, 10f, 34f);
+            gr.DrawString(payLine2Content ?? "Now" + DateTime.Now.ToString(" yyyy-MM-dd HH:mm"), payfn2, paybr, 10f, 34f);
             TVout.TvDrawImage(bmp, 0, 0, 480, 60);
         }
 

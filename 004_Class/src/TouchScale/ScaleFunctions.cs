@@ -181,7 +181,6 @@ namespace Quanotra.TouchScale
             this.lastScaleInfo = info;
             if (last != null && info.Ispapertake != last.Ispapertake) this.RaiseDeviceStatus(DeviceStatusChangeType.PaperTaken, info);
             if (last != null && (info.isbattery_flag != last.isbattery_flag || info.ischargeoff != last.ischargeoff)) this.RaiseDeviceStatus(DeviceStatusChangeType.PowerCharge, info);
-            if (info.isok) return;
             last = this.lastDetailsInfo;
             this.lastDetailsInfo = info;
             this.receiptFormat = info.option;

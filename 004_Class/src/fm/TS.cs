@@ -261,7 +261,7 @@ namespace fm
             string tm3 = Convert.ToString(Buf[offset + 2], 16);
             string tm4 = Convert.ToString(Buf[offset + 3], 16);
             string tm5 = Convert.ToString(Buf[offset + 4], 16);
-            value = new DateTime(Convert.ToInt32(tm1, 10), Convert.ToInt32(tm2, 10), Convert.ToInt32(tm3, 10), Convert.ToInt32(tm4, 10), Convert.ToInt32(tm5, 10), 0);
+            value = new DateTime(Convert.ToInt32(tm1, 10) + 2000, Convert.ToInt32(tm2, 10), Convert.ToInt32(tm3, 10), Convert.ToInt32(tm4, 10), Convert.ToInt32(tm5, 10), 0);
             return true;
         }
         private bool DataBufferDateTimeSS(ref DateTime value, byte[] Buf, int offset, int count)
@@ -272,7 +272,7 @@ namespace fm
             string tm4 = Convert.ToString(Buf[offset + 3], 16);
             string tm5 = Convert.ToString(Buf[offset + 4], 16);
             string tm6 = Convert.ToString(Buf[offset + 5], 16);
-            value = new DateTime(Convert.ToInt32(tm1, 10), Convert.ToInt32(tm2, 10), Convert.ToInt32(tm3, 10), Convert.ToInt32(tm4, 10), Convert.ToInt32(tm5, 10), Convert.ToInt32(tm6, 10));
+            value = new DateTime(Convert.ToInt32(tm1, 10) + 2000, Convert.ToInt32(tm2, 10), Convert.ToInt32(tm3, 10), Convert.ToInt32(tm4, 10), Convert.ToInt32(tm5, 10), Convert.ToInt32(tm6, 10));
             return true;
         }
         public object Converttoobject(object e)
@@ -355,7 +355,7 @@ namespace fm
                                 break;
                             case DataType.dtDATETIME:
                                 datevalue = new DateTime(2000, 12, 30);
-                                if (DataBufferTime(ref datevalue, buf, offset, count))
+                                if (DataBufferDateTime(ref datevalue, buf, offset, count))
                                 {
                                     value = datevalue;
                                     return true;

@@ -246,7 +246,7 @@ namespace ts2x_Library
                     reopen = true;
                     close();
                 }
-                programme1.onchange += new Programmeevent(this.onprogress);
+                programme1.onchange = (sender, max, position) => this.PrintProgress(max, position);
                 return programme1.Downloadfile(filename, this.CommName);
             }
             finally
@@ -1010,14 +1010,14 @@ namespace ts2x_Library
                     if (outbuffer[i] < 10)
                         txt += "0" + outbuffer[i];
                     else
-                        txt += outbuffer[i].ToString("x");
+                        txt += outbuffer[i].ToString("x2");
                 }
                 for (int i = 8; i < 14; i++)
                 {
                     if (outbuffer[i] < 10)
                         txt += "0" + outbuffer[i];
                     else
-                        txt += outbuffer[i].ToString("x");
+                        txt += outbuffer[i].ToString("x2");
                 }
                 return txt;
             }

@@ -72,8 +72,8 @@ namespace ts2x_Library.Label
                 coefficient++;
                 if (label != null)
                 {
-                    label.Width = label.Width * coefficient;
-                    label.Height = label.Height * coefficient;
+                    label.Width = label.Width / (coefficient - 1) * coefficient;
+                    label.Height = label.Height / (coefficient - 1) * coefficient;
                 }
                 label.Coefficient = coefficient;
             }
@@ -85,8 +85,8 @@ namespace ts2x_Library.Label
             {
                 if (label != null)
                 {
-                    label.Width = label.Width / coefficient;
-                    label.Height = label.Height / coefficient;
+                    label.Width = label.Width / coefficient * (coefficient - 1);
+                    label.Height = label.Height / coefficient * (coefficient - 1);
                 }
                 coefficient--;
                 label.Coefficient = coefficient;
@@ -232,8 +232,8 @@ namespace ts2x_Library.Label
                 coefficient++;
                 if (label != null)
                 {
-                    label.Width = label.Width * coefficient;
-                    label.Height = label.Height * coefficient;
+                    label.Width = label.Width / (coefficient - 1) * coefficient;
+                    label.Height = label.Height / (coefficient - 1) * coefficient;
                 }
                 label.Coefficient = coefficient;
             }
@@ -245,8 +245,8 @@ namespace ts2x_Library.Label
             {
                 if (label != null)
                 {
-                    label.Width = label.Width / coefficient;
-                    label.Height = label.Height / coefficient;
+                    label.Width = label.Width / coefficient * (coefficient - 1);
+                    label.Height = label.Height / coefficient * (coefficient - 1);
                 }
                 coefficient--;
                 label.Coefficient = coefficient;

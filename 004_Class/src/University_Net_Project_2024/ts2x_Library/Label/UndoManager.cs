@@ -36,6 +36,10 @@ internal class UndoManager : List<EditorItems>
 	{
 		EditorItems editorItems = new EditorItems();
 		editorItems.Assign(items);
+		if (index + 1 < base.Count)
+		{
+			RemoveRange(index + 1, base.Count - index - 1);
+		}
 		Add(editorItems);
 		index = base.Count - 1;
 		Printevent();
@@ -50,6 +54,7 @@ internal class UndoManager : List<EditorItems>
 	public EditorItems Prior()
 	{
 		EditorItems result = null;
+		index--;
 		if (index < 0)
 		{
 			index = 0;
@@ -64,7 +69,6 @@ internal class UndoManager : List<EditorItems>
 			Printevent();
 			result = base[index];
 		}
-		index--;
 		return result;
 	}
 

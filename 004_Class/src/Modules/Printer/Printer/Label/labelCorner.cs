@@ -71,6 +71,8 @@ namespace ts2x_Library.Label
             Pen p = new Pen(Color.Black, 1.0f);
             e.FillRectangle(b, rect);
             e.DrawRectangle(p, rect);
+            b.Dispose();
+            p.Dispose();
         }
 
     }

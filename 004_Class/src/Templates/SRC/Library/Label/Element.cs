@@ -181,6 +181,7 @@ namespace ts2x_Library.Label
                 ele.InitProperty(false, TimeFormatOption.hhmm, DateFormatOption.NULL);
             }
 
+            ele = Add(ElementLabelType.eltNumber, "数字", 5,0, LabelVersion.lvM3Label);                          //第(6)组=数字
             ele.Add(6001, 6, 1, "保鲜天数", "5/Day", 0, ppbar1.IndexOf(ElementLabelType.eltNumber), true, 50, 30, LabelDataOption.ldoNULL, true);
             ele.Add(6002, 6, 2, "保质天数", "5/Day", 0, ppbar1.IndexOf(ElementLabelType.eltNumber), true, 50, 30, LabelDataOption.ldoNULL, true);
             ele.Add(6003, 6, 3, "标签序号", "1", 0, ppbar1.IndexOf(ElementLabelType.eltNumber), true, 50, 30, LabelDataOption.ldoNULL, true);

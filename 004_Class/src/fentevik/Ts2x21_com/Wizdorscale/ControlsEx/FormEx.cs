@@ -94,6 +94,8 @@ namespace Quanotra.TouchScale.Forms{
             }
             fnt.Dispose();
             graphics.DrawImage(bitmap, this.ClientRectangle, new Rectangle(0, 0, bitmap.Width, bitmap.Height), GraphicsUnit.Pixel);
+            gxPaint.Dispose();
+            bitmap.Dispose();
         }
     }
 }

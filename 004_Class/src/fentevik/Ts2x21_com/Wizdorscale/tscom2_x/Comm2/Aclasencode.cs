@@ -259,7 +259,7 @@ namespace ts2x_Library
 			string hour = Convert.ToString(Buf[offset +3], 16);
 			string min =  Convert.ToString(Buf[offset +4], 16);
 
-			value = new DateTime(Convert.ToInt32(year, 10), Convert.ToInt32(month, 10), Convert.ToInt32(day, 10), Convert.ToInt32(hour, 10), Convert.ToInt32(min, 10), 0);	
+			value = new DateTime(Convert.ToInt32(year, 10) + 2000, Convert.ToInt32(month, 10), Convert.ToInt32(day, 10), Convert.ToInt32(hour, 10), Convert.ToInt32(min, 10), 0);	
 			return true;
 		}
 
@@ -271,7 +271,7 @@ namespace ts2x_Library
 			string hour = Convert.ToString(Buf[offset  +3], 16);
 			string min =  Convert.ToString(Buf[offset  +4], 16);
 			string sec =  Convert.ToString(Buf[offset  +5], 16);
-			value = new DateTime(Convert.ToInt32(year, 10), Convert.ToInt32(month, 10), Convert.ToInt32(day, 10), Convert.ToInt32(hour, 10), Convert.ToInt32(min, 10), Convert.ToInt32(sec, 10));	
+			value = new DateTime(Convert.ToInt32(year, 10) + 2000, Convert.ToInt32(month, 10), Convert.ToInt32(day, 10), Convert.ToInt32(hour, 10), Convert.ToInt32(min, 10), Convert.ToInt32(sec, 10));	
 			return true;
 		}
 
@@ -362,7 +362,7 @@ namespace ts2x_Library
 						case DataType.dtDATETIME:
 						{
 							DateTime tmp = new DateTime(2000, 12, 30);
-							if (DataBufferTime(ref tmp, buf, offset, count))
+							if (DataBufferDateTime(ref tmp, buf, offset, count))
 							{
 								value = tmp ;
 								return true;

@@ -8,7 +8,7 @@ namespace ts2x_Library
 	{
 		public TLog()
 		{
-			logpath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase)+"\\Log";
+			logpath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)+"\\Log";
 			if(!Directory.Exists(logpath))
 				Directory.CreateDirectory(logpath);
 		}
