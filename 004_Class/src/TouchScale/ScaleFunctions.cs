@@ -14,7 +14,6 @@ namespace Quanotra.TouchScale
         private ScaleDeviceitem device = new ScaleDeviceitem();
         private TSWeightInfo weightInfo = new TSWeightInfo();
         private ScaleInfo lastScaleInfo = null;
-        private ScaleInfo lastDetailsInfo = null;
         private ReceiptFormatOption receiptFormat = ReceiptFormatOption.PAPER_LABEL;
         private bool isHasBattery = false;
 
@@ -181,8 +180,6 @@ namespace Quanotra.TouchScale
             this.lastScaleInfo = info;
             if (last != null && info.Ispapertake != last.Ispapertake) this.RaiseDeviceStatus(DeviceStatusChangeType.PaperTaken, info);
             if (last != null && (info.isbattery_flag != last.isbattery_flag || info.ischargeoff != last.ischargeoff)) this.RaiseDeviceStatus(DeviceStatusChangeType.PowerCharge, info);
-            last = this.lastDetailsInfo;
-            this.lastDetailsInfo = info;
             this.receiptFormat = info.option;
             if (last == null) return;
             if (info.option != last.option) this.RaiseDeviceStatus(DeviceStatusChangeType.ReceiptChanged, info);
