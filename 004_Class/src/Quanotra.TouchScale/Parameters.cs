@@ -1,221 +1,162 @@
-using fm;
-using ts2x_Library;
-
 using System;
-using System.Collections.Generic;
+using System.Drawing;
 
 namespace Quanotra.TouchScale
 {
-    public enum DayShiftType
+    public class Parameters
     {
-        ByDay,
-        ByHour
-    }
+        #region [FIELD]
+        public string ScalePortName = "COM2";
+        public Int32 ScaleBaundRate = 115200;
+        private ushort weightUnit = 0;
+        private ushort scaleFrequency = 10;
+        private int priceDecimals = 2;
+        private int totalPriceDecimals = 2;
+        private int weightDecimals = 3;
+        private string currencySign = "€";
+        private TouchScaleDeviceTypes touchScaleDeviceType = TouchScaleDeviceTypes.TS5;
+        private int batteryFlag = 0;
 
-    public enum DeviceStatusChangeType
-    {
-        None = 0,
-        PaperTaken = 0x02,
-        ReceiptChanged = 0x04,
-        PowerCharge = 0x08
-    }
+        private static Boolean isHasTvoutSecondDisplay = false;
+        private Color scaleSecondDisplayArticleBackgroundColor = Color.FromArgb(192, 210, 234);
+        private Color scaleSecondDisplayTareBackGroundColor = Color.FromArgb(75, 126, 194);
+        private Color scaleSecondDisplayWeightBackgroundColor = Color.FromArgb(75, 126, 194);
+        private Color scaleSecondDisplayPriceBackgroundColor = Color.FromArgb(75, 126, 194);
+        private Color scaleSecondDisplayTotalPriceBackGroundColor = Color.FromArgb(75, 126, 194);
+        private Color forceColor;
+        private bool isShowSecondDisplay = false;
+        private bool isCashScale = false;
+        #endregion
 
-    public delegate string FormatNumberDelegate(IFormattable number, string format);
+        #region [METHOD]
+        public ushort WeightUnit
+        {
+            get { return this.weightUnit; }
+            set
+            {
+                this.weightUnit = value;
+            }
+        }
 
-    public delegate List<System.Windows.Forms.Control> GetControlsDelegate(string groupName, string name);
+        public ushort ScaleFrequency
+        {
+            get { return this.scaleFrequency; }
+            set { this.scaleFrequency = value; }
+        }
 
-    public delegate object GetPluImageDelegate(string fileName);
+        public Int32 PriceDecimals
+        {
+            get { return this.priceDecimals; }
+            set
+            {
+                this.priceDecimals = value;
+            }
+        }
 
-    public delegate string GetStringDelegate(string name);
+        public Int32 TotalPriceDecimals
+        {
+            get { return this.totalPriceDecimals; }
+            set
+            {
+                this.totalPriceDecimals = value;
+            }
+        }
 
-    public interface IScaleFunctions : IDisposable
-    {
-        void AddLabelElement(int elementGroupID, string value, int elementID);
-        void AddLCDSecondDisplayElement(int elementID, int x, int y, string value);
-        bool AutoAdjustLabelLocation();
-        void ChangeTvoutSecondDisplay(bool isCashScale);
-        void ClearCurrentLabelContent();
-        bool ClearLinearityStudy();
-        void ClearLCDSecondDisplayContent();
-        bool ClearTemperatureExpiation();
-        void CloseScale();
-        bool CloseCurrencyDetectorLight();
-        bool DeactiveLoginfactoryMode();
-        bool DeactiveTemperatureExpiation();
-        bool DownloadLabel(string path);
-        void DisableEpsonCommand();
-        bool DownloadPrinterFont(ts2x_Library.FontOption fontOption, string filePath);
-        void DisposeTvoutSecondDisplay();
-        void EnableEpsonCommand();
-        bool Formfeed();
-        bool GetMachineInfo();
-        PowerInfo GetPowerInfo();
-        System.Collections.Generic.List<int> GetExistLabelID();
-        bool InitialDevice(Parameters parameters);
-        bool InitializeTvoutSecondDisplay();
-        ScaleInfo QueryScaleStatus();
-        OPBoxStatusInfo QueryOPBoxStatusInfo();
-        bool OpenCashDrawer();
-        void OpenScale();
-        bool OpenCurrencyDetectorLight();
-        bool Print(string content);
-        bool Print(byte[] bytes);
-        bool PreTare(ushort tareWeight);
-        bool PrintLabel();
-        bool PrintReceiptTestPage();
-        bool Tare();
-        bool Zero();
-        bool ResetScale();
-        bool OpenCloseLinearityStatus(bool open);
-        bool AdjustGravity(int GravityValue);
-        bool ActiveLinearityStudy();
-        bool ActiveRehab();
-        bool ZeroWeightStudy();
-        bool FullWeightStudy();
-        bool ActiveStudy25weight();
-        bool ActiveLoginfactoryMode();
-        bool SetPrintSpeed(int speedType);
-        bool SetPrintChroma(int printChromaValue);
-        bool SetScaleMeasuringRange(int rangeType);
-        bool SetScaleMeasuringPrecision(int precisionType);
-        bool UnLockSafe();
-        bool LockSafe();
-        bool UpdateFirmware(string filePath);
-        bool UpdateOpBox();
-        bool ActiveTemperatureExpiation();
-        TemperatureExpiation ReadTemperatureExpiation();
-        void ShowTvOutSecondDisplay(object value);
-        bool ShowLCDSecondDisplay();
-        bool SetLCDSecondDisplayAdvertismentWord(string content);
-        bool SetLabelType(int labelType);
-        bool SetScaleFrequency(ushort frequency);
-        bool SetScaleUnitValue(ushort unitType);
-        bool SetWindLevel(byte val);
-        void RefreshParameters(Parameters parameters);
-        void RefreshInfo(object value);
-        void RefreshWeightInfo();
-        bool RePrintLastLabel();
-        event ScaleDeviceStatusChangedEventHandler DeviceStatusChanged;
-        event ScaleInfoChangedEventHandler ScaleInfoChanged;
-        event WeightSteadyPrintEventHandler WeightSteadyPrintEvent;
-        event ScaleProcessEventHandler ScaleProcess;
-        event EventHandler WeightChanging;
-        TSWeightInfo WeightInfo { get; set; }
-        ts2x_Library.DeviceInfo DeviceInfos { get; }
-        ReceiptFormatOption ReceiptFormat { get; set; }
-        bool Active { get; }
-        bool IsHasBattery { get; set; }
-        int CurrentScaleDecimals { get; }
+        public Int32 WeightDecimals
+        {
+            get { return this.weightDecimals; }
+            set
+            {
+                this.weightDecimals = value;
+            }
+        }
 
-        void CertificationInvoke();
-    }
+        public string CurrencySign
+        {
+            get { return this.currencySign; }
+            set
+            {
+                this.currencySign = value;
+            }
+        }
 
-    public interface IScaleOtherFunctionProvider
-    {
-        string GetString(string name);
-        void LogServiceDebug(object value);
-        void LogServiceError(object value);
-        void LogServiceInfo(object value);
-        object GetPluImage(string barcode);
-        string FormatNumber(IFormattable number, string format);
-    }
+        public TouchScaleDeviceTypes TouchScaleDeviceType
+        {
+            get
+            {
+                return touchScaleDeviceType;
+            }
+            set
+            {
+                touchScaleDeviceType = value;
+            }
+        }
 
-    public delegate void RefreshListControlImageDelegate(List<System.Windows.Forms.Control> list, System.Drawing.Image image);
+        public Int32 BatteryFlag
+        {
+            get { return batteryFlag; }
+            set { batteryFlag = value; }
+        }
 
-    public delegate void RefreshListControlInfoDelegate(List<System.Windows.Forms.Control> list, string value);
+        public Color ScaleSecondDisplayArticleBackgroundColor
+        {
+            get { return this.scaleSecondDisplayArticleBackgroundColor; }
+            set { this.scaleSecondDisplayArticleBackgroundColor = value; }
+        }
 
-    public delegate void ScaleDeviceStatusChangedEventHandler(object sender, ScaleDeviceStatusEventArgs e);
+        public Color ScaleSecondDisplayTareBackGroundColor
+        {
+            get { return this.scaleSecondDisplayTareBackGroundColor; }
+            set { this.scaleSecondDisplayTareBackGroundColor = value; }
+        }
 
-    public delegate void ScaleInfoChangedEventHandler(object sender, ScaleWeightInfoChangedEventArgs e);
+        public Color ScaleSecondDisplayWeightBackgroundColor
+        {
+            get { return this.scaleSecondDisplayWeightBackgroundColor; }
+            set { this.scaleSecondDisplayWeightBackgroundColor = value; }
+        }
 
-    public enum ScaleModeType
-    {
-        None,
-        CashRegister,
-        SelfService,
-        Label,
-        FloatingVender
-    }
+        public Color ScaleSecondDisplayPriceBackgroundColor
+        {
+            get { return this.scaleSecondDisplayPriceBackgroundColor; }
+            set { this.scaleSecondDisplayPriceBackgroundColor = value; }
+        }
 
-    public delegate void ScaleProcessEventHandler(object sender, ScaleProcessEventArgs e);
+        public Color ScaleSecondDisplayTotalPriceBackGroundColor
+        {
+            get { return this.scaleSecondDisplayTotalPriceBackGroundColor; }
+            set { this.scaleSecondDisplayTotalPriceBackGroundColor = value; }
+        }
 
-    public interface ISecondDisplayProvider
-    {
-        void ShowTvOutSecondDisplay(object value);
+        public Color ForceColor
+        {
+            get { return this.forceColor; }
+            set { this.forceColor = value; }
+        }
 
-        void ShowTvOutSecondDisplay(object value, bool isSaveTvoutImage);
-    }
+        public bool IsHasTvoutSecondDisplay
+        {
+            get { return Parameters.isHasTvoutSecondDisplay; }
+            set { Parameters.isHasTvoutSecondDisplay = value; }
+        }
 
-    [Flags]
-    public enum MyChargeStatuss
-    {
-        High = 1,
-        Unknown = 0xff,
-        Low = 2,
-        Critical = 4,
-        Charging = 8,
-        NoSystemBattery = 0x80
-    }
+        public bool IsShowSecondDisplay
+        {
+            get { return isShowSecondDisplay; }
+            set { isShowSecondDisplay = value; }
+        }
 
-    public enum OperationTpe
-    {
-        None,
-        General,
-        PrintLabel,
-        Pretare,
-        Tare,
-        Multiplication,
-        SaleByQty,
-        SaleByWeight,
-        DiscountHotKey,
-        GiftBaskets,
-        PluKey,
-        ContinuteAfterDeviceReady
-    }
-
-    public enum PriceLimitType
-    {
-        LockPrice = -1,
-        NoLimit = 0,
-        LimitByHighestPrice = 1,
-        LimitByLowestPrice = 2
-    }
-
-    public enum TraceType
-    {
-        FirstInFirstOut,
-        LastInFirstOut
-    }
-
-    internal enum TvOutDrawMode : uint
-    {
-        SRCAND = 0x8800c6,
-        SRCCOPY = 0xcc0020,
-        SRCERASE = 0x440328,
-        SRCINVERT = 0x660046,
-        SRCPAINT = 0xee0086,
-        MERGEPAINT = 0xbb0226,
-        MERGECOPY = 0xc000ca,
-        WHITENESS = 0xff0062,
-        BLACKNESS = 0x42,
-        NOTSRCCOPY = 0x330008,
-        NOTSRCERASE = 0x1100a6,
-        PATCOPY = 0xf00021,
-        PATPAINT = 0xfb0a09,
-        PATINVERT = 0x5a0049,
-        DSTINVERT = 0x550009
-    }
-
-    public delegate void WeightSteadyPrintEventHandler(object sender, WeightSteadyPrintEventArgs e);
-
-    public enum TouchScaleDeviceTypes
-    {
-        TS1,
-        TS2,
-        TS4,
-        TS5,
-        TS5S,
-        TSDB,
-        None
+        public bool IsCashScale
+        {
+            get
+            {
+                return isCashScale;
+            }
+            set
+            {
+                isCashScale = value;
+            }
+        }
+        #endregion
     }
 }
