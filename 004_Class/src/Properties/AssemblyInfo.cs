@@ -1,11 +1,11 @@
 using System.Reflection;
 
 [assembly: System.Reflection.AssemblyVersion("1.0.0.0")]
-[assembly: System.Reflection.AssemblyTitle("ZALDETOR")]
-[assembly: System.Reflection.AssemblyDescription("ZALDETOR")]
+[assembly: System.Reflection.AssemblyTitle("Solvelio.TS")]
+[assembly: System.Reflection.AssemblyDescription("Solvelio.TS")]
 [assembly: System.Reflection.AssemblyConfiguration("")]
 [assembly: System.Reflection.AssemblyCompany("")]
-[assembly: System.Reflection.AssemblyProduct("ZALDETOR")]
+[assembly: System.Reflection.AssemblyProduct("Solvelio.TS")]
 [assembly: System.Reflection.AssemblyCopyright("")]
 [assembly: System.Reflection.AssemblyTrademark("")]
 [assembly: System.Reflection.AssemblyCulture("")]
