@@ -110,7 +110,7 @@ namespace Quanotra.RenneTor
         void setUnitPriceWithWeightUnit(decimal unitPrice, int weightUnit, int weightNumerator, int weightDenominator);
         #endregion
 
-        #region DataFeild   
+        #region DataField   
 
         void clearInput();
 

@@ -34,7 +34,7 @@ namespace Quanotra.RenneTor
             threadThrowErrorEvent.IsBackground = true;
             threadThrowErrorEvent.Start();
         }
-        #region Mothodts/Function
+        #region Methods/Functions
         public void SetStatusUpdateEventDelegateForTLB(long ptr)
         {
             IntPtr delegatePtr = new IntPtr(ptr);
@@ -57,10 +57,10 @@ namespace Quanotra.RenneTor
                 {
                     int status = (int)StatusUpdateEnum.SCAL_SUE_NOT_READY;
 
-                    var reponse = Request("getscalestatus", "", Method.GET, 500);
-                    if (reponse.StatusCode == System.Net.HttpStatusCode.OK)
+                    var response = Request("getscalestatus", "", Method.GET, 500);
+                    if (response.StatusCode == System.Net.HttpStatusCode.OK)
                     {
-                        status = UnboxingUtility.Unbox(reponse.Content, (int)StatusUpdateEnum.SCAL_SUE_NOT_READY);
+                        status = UnboxingUtility.Unbox(response.Content, (int)StatusUpdateEnum.SCAL_SUE_NOT_READY);
                     }
                     StatusUpdateEvent(status);
                 }
@@ -75,10 +75,10 @@ namespace Quanotra.RenneTor
                 if (ErrorEvent != null)
                 {
 
-                    var reponse = Request("geterrorcode", "", Method.GET, 500);
-                    if (reponse.StatusCode == System.Net.HttpStatusCode.OK && reponse.Content.Length > 0)
+                    var response = Request("geterrorcode", "", Method.GET, 500);
+                    if (response.StatusCode == System.Net.HttpStatusCode.OK && response.Content.Length > 0)
                     {
-                        var strError = reponse.Content.Split(new[] { "@" }, StringSplitOptions.RemoveEmptyEntries);
+                        var strError = response.Content.Split(new[] { "@" }, StringSplitOptions.RemoveEmptyEntries);
                         if (strError.Length > 1)
                         {
                             int code = UnboxingUtility.Unbox(strError[0], -1);
@@ -99,10 +99,10 @@ namespace Quanotra.RenneTor
         {
             get
             {
-                var reponse = Request("gettareweight", "", Method.GET, 500);
-                if (reponse.StatusCode == System.Net.HttpStatusCode.OK &&!string.IsNullOrEmpty(reponse.Content))
+                var response = Request("gettareweight", "", Method.GET, 500);
+                if (response.StatusCode == System.Net.HttpStatusCode.OK &&!string.IsNullOrEmpty(response.Content))
                 {
-                    return UnboxingUtility.Unbox(reponse.Content, -1);
+                    return UnboxingUtility.Unbox(response.Content, -1);
                 }
                 else
                 {
@@ -115,10 +115,10 @@ namespace Quanotra.RenneTor
         {
             get
             {
-                var reponse = Request("getunitprice", "", Method.GET, 500);
-                if (reponse.StatusCode == System.Net.HttpStatusCode.OK && !string.IsNullOrEmpty(reponse.Content))
+                var response = Request("getunitprice", "", Method.GET, 500);
+                if (response.StatusCode == System.Net.HttpStatusCode.OK && !string.IsNullOrEmpty(response.Content))
                 {
-                    return UnboxingUtility.Unbox(reponse.Content, 0m);
+                    return UnboxingUtility.Unbox(response.Content, 0m);
                 }
                 else
                 {
@@ -136,8 +136,8 @@ namespace Quanotra.RenneTor
             get
             {
                
-                var reponse = Request("weightunit", string.Empty, Method.GET, 500);
-                return UnboxingUtility.Unbox(reponse.Content, (int)WeightUnitEnum.SCAL_WU_KILOGRAM);
+                var response = Request("weightunit", string.Empty, Method.GET, 500);
+                return UnboxingUtility.Unbox(response.Content, (int)WeightUnitEnum.SCAL_WU_KILOGRAM);
             }
         }
 
@@ -160,7 +160,6 @@ namespace Quanotra.RenneTor
         {
             try
             {
-                string asmName = Assembly.GetExecutingAssembly().GetName().Name;
                 Process[] processes = Process.GetProcessesByName(sProcess);
                 if (processes.Length == 0)
                 {
@@ -215,10 +214,10 @@ namespace Quanotra.RenneTor
         {
             get
             {
-                var reponse = Request("getsalesprice", "", Method.GET, 500);
-                if (reponse.StatusCode == System.Net.HttpStatusCode.OK && !string.IsNullOrEmpty(reponse.Content))
+                var response = Request("getsalesprice", "", Method.GET, 500);
+                if (response.StatusCode == System.Net.HttpStatusCode.OK && !string.IsNullOrEmpty(response.Content))
                 {
-                    return UnboxingUtility.Unbox(reponse.Content, 0m);
+                    return UnboxingUtility.Unbox(response.Content, 0m);
                 }
                 else
                 {
@@ -243,11 +242,11 @@ namespace Quanotra.RenneTor
         }
         public void readWeight(out int weightData, int timeout)
         {
-            var reponse = Request("readweight", string.Empty, Method.GET, 500);
+            var response = Request("readweight", string.Empty, Method.GET, 500);
 
-            if (reponse.StatusCode == System.Net.HttpStatusCode.OK)
+            if (response.StatusCode == System.Net.HttpStatusCode.OK)
             {
-                weightData = UnboxingUtility.Unbox(reponse.Content, 0);
+                weightData = UnboxingUtility.Unbox(response.Content, 0);
             }
             else 
             {
@@ -258,7 +257,7 @@ namespace Quanotra.RenneTor
         private IRestResponse Request(string url,string body, Method method, int timeout = 500)
         {
             url = url.ToLower();
-            string apiComand = baseURL + url;
+            string apiCommand = baseURL + url;
             try
             {
 
@@ -278,7 +277,7 @@ namespace Quanotra.RenneTor
                     throw new Exception("QuanotraScaleModule.exe is not running");
                 }
 
-                var client = new RestClient(apiComand);
+                var client = new RestClient(apiCommand);
                 var request = new RestRequest(method);
                 request.AddHeader("cache-control", "no-cache");   
                 request.AddHeader("content-type", "application/json");
@@ -299,7 +298,6 @@ namespace Quanotra.RenneTor
         {
             try
             {
-                string asmName = Assembly.GetExecutingAssembly().GetName().Name;
                 Process[] processes = Process.GetProcessesByName(sProcess);
                 if (processes.Length == 0)
                 {

@@ -31,7 +31,6 @@ namespace QuanotraScaleModuleShow
             try
             {
 
-                var cureDllName = Assembly.GetExecutingAssembly().GetName().Name;
                 var arrProcess = Process.GetProcessesByName(sProcess);
                 if (arrProcess.Length == 0)
                 {

@@ -24,7 +24,7 @@ namespace QuanotraScaleModuleHide
         }
 
         /// <summary>
-        /// Tutup process by name.
+        /// Closes the process of this program by name.
         /// </summary>
         internal static bool CloseProcess(string sProcess)
         {
@@ -45,7 +45,7 @@ namespace QuanotraScaleModuleHide
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.GetBaseException().Message.ToString());
+                MessageBox.Show(ex.GetBaseException().Message);
                 return false;
             }
         }
