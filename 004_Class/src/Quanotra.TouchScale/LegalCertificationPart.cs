@@ -96,9 +96,9 @@ namespace Quanotra.TouchScale
             this.ReadResource();
             this.scaleType = scaleType;
 
-            this.lblNetWeight.MouseDown += new MouseEventHandler(this.lblTareWeight_MouseDown);
-            this.lblPrice.MouseDown += new MouseEventHandler(this.lblTareWeight_MouseDown);
-            this.lblTotalPrice.MouseDown += new MouseEventHandler(this.lblTareWeight_MouseDown);
+            this.lblNetWeight.MouseDown += new MouseEventHandler(this.lblValue_MouseDown);
+            this.lblPrice.MouseDown += new MouseEventHandler(this.lblValue_MouseDown);
+            this.lblTotalPrice.MouseDown += new MouseEventHandler(this.lblValue_MouseDown);
             this.InitControls();
         }
         #endregion
@@ -231,7 +231,7 @@ namespace Quanotra.TouchScale
             
         }
 
-        private void lblTareWeight_MouseDown(object sender, MouseEventArgs e)
+        private void lblValue_MouseDown(object sender, MouseEventArgs e)
         {
             SevenSegmentLabel ctrl = sender as SevenSegmentLabel;
             if (ctrl.Name == this.lblNetWeight.Name)
@@ -270,28 +270,27 @@ namespace Quanotra.TouchScale
 
         private void LoadLayout(TouchScaleDeviceTypes scaleType)
         {
-            string resourece = string.Empty;
+            string resource = string.Empty;
             switch (scaleType)
             {
                 case TouchScaleDeviceTypes.TS1:
-                    resourece = Layout_600x800_TS1;
+                    resource = Layout_600x800_TS1;
                     break;
                 case TouchScaleDeviceTypes.TS2:
-                    resourece = Layout_800x600_TS2;
+                    resource = Layout_800x600_TS2;
                     break;
                 case TouchScaleDeviceTypes.TS4:
-                    resourece = Layout_1280x800_TS4;
+                    resource = Layout_1280x800_TS4;
                     break;
                 case TouchScaleDeviceTypes.TS5:
-                    resourece = Layout_1280x800_TS5;
+                    resource = Layout_1280x800_TS5;
                     break;
                 case TouchScaleDeviceTypes.TS5S:
-                    resourece = Layout_1366x768_TS5s;
+                    resource = Layout_1366x768_TS5s;
                     break;
             }
 
-            this.layoutString = this.resources.GetObject(resourece).ToString();
-            Stream s1 = new MemoryStream(Encoding.Default.GetBytes(this.layoutString));
+            this.layoutString = this.resources.GetObject(resource).ToString();
         }
 
         /// <summary>

@@ -121,7 +121,7 @@ namespace Quanotra.TouchScale
         {
             try
             {
-                this.device.updateopboxber(false);
+                this.device.updateopbox(false);
                 return true;
             }
             catch (Exception e)

@@ -21,7 +21,7 @@ namespace Quanotra.TouchScale
         private static Thread thdPlay = null;
         private static IntPtr m_hPlayDone = IntPtr.Zero;
         private static Bitmap[] Msgbmp = null;
-        private static Graphics marqeegr = null;
+        private static Graphics marqueegr = null;
         private static Bitmap marqueebmp = null;
         private static Thread marqueethd = null;
         private static Thread ADthd = null;
@@ -32,7 +32,7 @@ namespace Quanotra.TouchScale
 
         private static int MsgCount;
         private static string ADPath;
-        private static string[] TestMsg;
+        private static string[] MarqueeMsg;
         private static string FontName;
         private static Color BackColor;
         private static Color ForeColor;
@@ -125,7 +125,7 @@ namespace Quanotra.TouchScale
 
         private static void ADPlay()
         {
-            Size size = new Size(480, 360);
+            Size size = screenSize;
             Bitmap canvas = new Bitmap(size.Width, size.Height, PixelFormat.Format32bppRgb);
             Graphics graphics = Graphics.FromImage(canvas);
             Brush background = new SolidBrush(Color.DarkGreen);
@@ -165,32 +165,32 @@ namespace Quanotra.TouchScale
             }
         }
 
-        public static void InitMarquee(string[] TestMsg, string FontName, Color BackColor, Color ForeColor)
+        public static void InitMarquee(string[] MarqueeMsg, string FontName, Color BackColor, Color ForeColor)
         {
             if (isMarqueeInitialized) return;
-            if (TestMsg == null) return;
-            if (TestMsg.Length == 0) return;
-            TVout.TestMsg = TestMsg;
+            if (MarqueeMsg == null) return;
+            if (MarqueeMsg.Length == 0) return;
+            TVout.MarqueeMsg = MarqueeMsg;
             TVout.FontName = FontName;
             TVout.BackColor = BackColor;
             TVout.ForeColor = ForeColor;
-            MsgCount = TestMsg.Length;
+            MsgCount = MarqueeMsg.Length;
             Msgbmp = new Bitmap[MsgCount];
 
             Font font = new Font(FontName, 20f, FontStyle.Regular);
             Brush backBrush = new SolidBrush(BackColor);
             Brush foreBrush = new SolidBrush(ForeColor);
             marqueebmp = new Bitmap(480, 32, PixelFormat.Format32bppRgb);
-            marqeegr = Graphics.FromImage(marqueebmp);
-            for (int i = 0; i < TestMsg.Length; i++)
+            marqueegr = Graphics.FromImage(marqueebmp);
+            for (int i = 0; i < MarqueeMsg.Length; i++)
             {
-                int width = (int)marqeegr.MeasureString(TestMsg[i], font).Width + 960;
+                int width = (int)marqueegr.MeasureString(MarqueeMsg[i], font).Width + 960;
                 int height = 32;
                 Msgbmp[i] = new Bitmap(width, height, PixelFormat.Format32bppRgb);
                 using (Graphics msgGraphics = Graphics.FromImage(Msgbmp[i]))
                 {
                     msgGraphics.FillRectangle(backBrush, 0, 0, width, height);
-                    msgGraphics.DrawString(TestMsg[i], font, foreBrush, 480f, 2f);
+                    msgGraphics.DrawString(MarqueeMsg[i], font, foreBrush, 480f, 2f);
                 }
             }
             font.Dispose();
@@ -211,7 +211,7 @@ namespace Quanotra.TouchScale
                 offset = 0;
                 while (true)
                 {
-                    marqeegr.DrawImage(Msgbmp[index],
+                    marqueegr.DrawImage(Msgbmp[index],
                         new Rectangle(0, 0, 480, Msgbmp[index].Height),
                         new Rectangle(offset, 0, 480, Msgbmp[index].Height),
                         GraphicsUnit.Pixel);

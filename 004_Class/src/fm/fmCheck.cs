@@ -194,15 +194,15 @@ namespace fm
         }
         private bool BufferToDataAsc(ref string value, byte[] Buf, int offset, int count)
         {
-            byte[] les = new byte[count];
-            Array.Clear(les, 0, count);
+            byte[] tbuf = new byte[count];
+            Array.Clear(tbuf, 0, count);
             for (int i = 0; i < count; i++)
             {
                 if (Buf[offset + i] == 255)
                     continue;
-                les[i] = Buf[offset + i];
+                tbuf[i] = Buf[offset + i];
             }
-            value = System.Text.Encoding.ASCII.GetString(les, 0, count);
+            value = System.Text.Encoding.ASCII.GetString(tbuf, 0, count);
             return true;
         }
 

@@ -17,7 +17,7 @@ namespace ts2x_Library
 
 	class ccBaudRate
 	{
-		BaudRateInfo []RrateArr= {
+		BaudRateInfo []RateArr= {
 								 new BaudRateInfo(9600, 12), 
 								 new BaudRateInfo(115200, 1),
 								 new BaudRateInfo(19200, 6),
@@ -27,19 +27,19 @@ namespace ts2x_Library
 
 		public int BaudRateItem(int index)
 		{
-			return RrateArr[index].baudrate;
+			return RateArr[index].baudrate;
 		}
 
 		public int Count
 		{
 			get
 			{
-				return RrateArr.Length;
+				return RateArr.Length;
 			}
 		}
 		public BaudRateInfo Next()
 		{
-			foreach(BaudRateInfo S in	RrateArr)
+			foreach(BaudRateInfo S in	RateArr)
 			{
                 if (S.chk == false)
 				{
@@ -51,14 +51,14 @@ namespace ts2x_Library
 		}
 		public void init()
 		{
-			foreach(BaudRateInfo S in	RrateArr)
+			foreach(BaudRateInfo S in	RateArr)
 			{
 				S.chk = false;
 			}
 		}
 		public BaudRateInfo IndexOf(int baudrate)
 		{
-			foreach(BaudRateInfo S in RrateArr)
+			foreach(BaudRateInfo S in RateArr)
 			{
 				if(S.baudrate == baudrate)
 				{

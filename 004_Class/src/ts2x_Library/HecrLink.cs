@@ -36,7 +36,7 @@ namespace ts2x_Library
         private int fbaudrate=0; 
         private int  ftimeout=500;
         private int  fretrycnt=3; 
-        private byte[] freceivebuf=new byte[1024]; 
+        private byte[] freceivebuf=new byte[BufLen]; 
         private int receivelength=0; 
         private bool Fterminal=false;
         private int tLen=0;

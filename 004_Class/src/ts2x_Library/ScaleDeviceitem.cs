@@ -274,7 +274,7 @@ namespace ts2x_Library
                 hlink.close();
             }
         }
-        public void updateopboxber(bool b)
+        public void updateopbox(bool b)
         {
             hlink.updateopbox(b);
         }

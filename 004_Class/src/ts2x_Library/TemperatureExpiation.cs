@@ -34,25 +34,25 @@
           /// <returns></returns>
           public bool Execute(byte[] buffer)
           {
-              int pstion = 0;
+              int position = 0;
               Object obj = null;
-              TmFunFlag = buffer[pstion]; pstion++;
-              LearnNum = buffer[pstion]; pstion++;
-              pstion += 6;
-              for (int II = 0; II < pot.Length; II++)
+              TmFunFlag = buffer[position]; position++;
+              LearnNum = buffer[position]; position++;
+              position += 6;
+              for (int i = 0; i < pot.Length; i++)
               {
-                  obj = encoding.Converttoobject(pot[II].TempR);
-                  encoding.ConvertData(ConvertType.CTBUFFERTODATA, DataType.dtBIN, ref obj, ref buffer, pstion, 2, 0);
-                  pot[II].TempR = Convert.ToInt32(obj);
-                  pstion += 2;
-                  obj = encoding.Converttoobject(pot[II].Z_Ad);
-                  encoding.ConvertData(ConvertType.CTBUFFERTODATA, DataType.dtBIN, ref obj, ref buffer, pstion, 2, 0);
-                  pot[II].Z_Ad = Convert.ToInt32(obj);
-                  pstion += 2;
-                  obj = encoding.Converttoobject(pot[II].AdRange);
-                  encoding.ConvertData(ConvertType.CTBUFFERTODATA, DataType.dtBIN, ref obj, ref buffer, pstion, 4, 2);
-                  pot[II].AdRange = Convert.ToInt32(obj);
-                  pstion += 4;
+                  obj = encoding.Converttoobject(pot[i].TempR);
+                  encoding.ConvertData(ConvertType.CTBUFFERTODATA, DataType.dtBIN, ref obj, ref buffer, position, 2, 0);
+                  pot[i].TempR = Convert.ToInt32(obj);
+                  position += 2;
+                  obj = encoding.Converttoobject(pot[i].Z_Ad);
+                  encoding.ConvertData(ConvertType.CTBUFFERTODATA, DataType.dtBIN, ref obj, ref buffer, position, 2, 0);
+                  pot[i].Z_Ad = Convert.ToInt32(obj);
+                  position += 2;
+                  obj = encoding.Converttoobject(pot[i].AdRange);
+                  encoding.ConvertData(ConvertType.CTBUFFERTODATA, DataType.dtBIN, ref obj, ref buffer, position, 4, 2);
+                  pot[i].AdRange = Convert.ToInt32(obj);
+                  position += 4;
               }
               return true;
           }

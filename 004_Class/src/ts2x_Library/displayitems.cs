@@ -28,7 +28,7 @@
               aclasencodeing.ConvertData(ConvertType.ctDATATOBUFFER, DataType.dtASC, ref tmp, ref buffer, i, len, 0);
               i += len;
 
-              return (int)(i - 1);
+              return i - 1;
           }
           Aclasencode aclasencodeing = new Aclasencode();
       }

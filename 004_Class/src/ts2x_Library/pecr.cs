@@ -129,16 +129,16 @@ namespace ts2x_Library {
   public event PrintError onlog {
    [MethodImpl(MethodImplOptions.Synchronized)]
    add {
-    an += value;
+    logHandler += value;
    }
    [MethodImpl(MethodImplOptions.Synchronized)]
    remove {
-    an -= value;
+    logHandler -= value;
    }
   }
   private void PrintLog(string text) {
-   if (an != null) {
-    an(this, 0, text);
+   if (logHandler != null) {
+    logHandler(this, 0, text);
    }
   }
   private void PrintBuffer(byte[] buffer, int count) {
@@ -149,10 +149,10 @@ namespace ts2x_Library {
    }
    PrintLog(instr);
   }
-  private protocolpecr protocal1 = null;
+  private protocolpecr protocol = null;
   private Protocols protocols = new Protocols();
   private communicationOption mode = communicationOption.cmUDP;
-  private string commanem = "com1";
+  private string commname = "com1";
   private int baudrate = 9600;
   private string host = "";
   private int port = 5001;
@@ -164,10 +164,10 @@ namespace ts2x_Library {
   private bool terminal = false;
   private Aclasencode encoding = null;
   private brclass br1 = null;
-  private PrintError an = null;
+  private PrintError logHandler = null;
   public pecr() {
    encoding = new Aclasencode();
-   protocal1 = new protocolpecr();
+   protocol = new protocolpecr();
    port1 = new SerialPort();
    udp1 = new UdpClient();
    br1 = new brclass();
@@ -175,7 +175,7 @@ namespace ts2x_Library {
   ~pecr() {
    close();
    encoding = null;
-   protocal1 = null;
+   protocol = null;
    port1.Dispose();
    port1 = null;
    udp1.Close();
@@ -213,10 +213,10 @@ namespace ts2x_Library {
   }
   public string CommName {
    get {
-    return commanem;
+    return commname;
    }
    set {
-    commanem = value;
+    commname = value;
    }
   }
   public int BaudRate {
@@ -249,7 +249,7 @@ namespace ts2x_Library {
     switch (mode)
     {
      case communicationOption.cmCOM:
-     port1.PortName = commanem;
+     port1.PortName = commname;
      port1.BaudRate = baudrate;
      if (!port1.IsOpen) {
       port1.Open();
@@ -322,7 +322,7 @@ namespace ts2x_Library {
         {
          if (pr.DataBuffer[0] == 2 || pr.DataBuffer[0] == 3)
          {
-          if (protocal1.unpackage(mode, pr.DataBuffer, out desbuf, pr.BufferLength)) terminal = true;
+          if (protocol.unpackage(mode, pr.DataBuffer, out desbuf, pr.BufferLength)) terminal = true;
          }
         }
        }
@@ -355,7 +355,7 @@ namespace ts2x_Library {
      Thread.Sleep(10);
      if (udp1.Client.Available > 0) {
       byte[] rs = udp1.Receive(ref RemoteIpEndPoint);
-      if (protocal1.unpackage(mode, rs, out desbuf, rs.Length) == true) {
+      if (protocol.unpackage(mode, rs, out desbuf, rs.Length) == true) {
        return true;
       }
      }
@@ -430,11 +430,11 @@ namespace ts2x_Library {
    }
    db[cursor] = baud_index;
    cursor++;
-   ushort cs = protocal1.checksum(ref db);
+   ushort cs = protocol.checksum(ref db);
    db[259] = encoding.Lo(cs);
    db[260] = encoding.Hi(cs);
    if (mode == communicationOption.cmCOM) {
-    if (!protocal1.package(db, out tmpdb)) return false;
+    if (!protocol.package(db, out tmpdb)) return false;
     count = package_db_len;
     br1.Init();
     int oldbr = baudrate;
@@ -477,11 +477,11 @@ namespace ts2x_Library {
    object obj = id;
    encoding.ConvertData(ConvertType.ctDATATOBUFFER, DataType.dtBIN, ref obj, ref db, cursor, 4, 0);
    cursor += 4;
-   ushort cs = protocal1.checksum(ref db);
+   ushort cs = protocol.checksum(ref db);
    db[259] = encoding.Lo(cs);
    db[260] = encoding.Hi(cs);
    if (mode == communicationOption.cmCOM) {
-    if (!protocal1.package(db, out tmpdb)) return false;
+    if (!protocol.package(db, out tmpdb)) return false;
     count = package_db_len;
    }
    else {
@@ -502,11 +502,11 @@ namespace ts2x_Library {
    for (i = 0; i < 256; i++) {
     db[3 + i] = buffer[i];
    }
-   ushort cs = protocal1.checksum(ref db);
+   ushort cs = protocol.checksum(ref db);
    db[259] = encoding.Lo(cs);
    db[260] = encoding.Hi(cs);
    if (mode == communicationOption.cmCOM) {
-    if (!protocal1.package(db, out tmpdb)) return false;
+    if (!protocol.package(db, out tmpdb)) return false;
     count = package_db_len;
    }
    else {
@@ -530,11 +530,11 @@ namespace ts2x_Library {
      db[3 + i] = databuffer[i];
     }
    }
-   ushort cs = protocal1.checksum(ref db);
+   ushort cs = protocol.checksum(ref db);
    db[259] = encoding.Lo(cs);
    db[260] = encoding.Hi(cs);
    if (mode == communicationOption.cmCOM) {
-    if (!protocal1.package(db, out tmpdb)) return false;
+    if (!protocol.package(db, out tmpdb)) return false;
     count = package_db_len;
    }
    else {

@@ -13,7 +13,7 @@ internal class EditorItem
 
 	public int Type { get; set; }
 
-	public int Property2 { get; set; }
+	public int Property { get; set; }
 
 	public string Caption { get; set; } = "";
 
@@ -62,7 +62,7 @@ internal class EditorItem
 	{
 		Id = item.Id;
 		Type = item.Type;
-		Property2 = item.Property2;
+		Property = item.Property;
 		Caption = item.Caption;
 		Option = item.Option;
 		Design = item.Design;

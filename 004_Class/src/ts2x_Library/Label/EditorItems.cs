@@ -176,7 +176,7 @@ internal class EditorItems : List<EditorItem>
 	{
 		for (int i = 0; i < base.Count; i++)
 		{
-			if (base[i].Type == type && base[i].Property2 == pty)
+			if (base[i].Type == type && base[i].Property == pty)
 			{
 				return base[i];
 			}

@@ -49,9 +49,9 @@ namespace ts2x_Library.Label
         /// <param name="h"></param>
         public void AdjustFont(FontOption mode, ref int w, ref int h)
         {
-            fontRecord foint = GetFont(mode);
-            if (foint.width > w) w = foint.width;
-            if (foint.height > h) h = foint.height;
+            fontRecord font = GetFont(mode);
+            if (font.width > w) w = font.width;
+            if (font.height > h) h = font.height;
         }
         /// <summary>
         /// 打印字体标准数据

@@ -433,7 +433,7 @@ namespace ts2x_Library.Label
 
         public ElementItem(int n, int mode, int ptyid, string cap, 
             string display, int value, int w, int h, bool mul, LabelDataOption ldop, 
-            bool b, PropertyPeriods Viss)
+            bool b, PropertyPeriods visibles)
         {
             type = mode;
             propertyid = ptyid;
@@ -446,7 +446,7 @@ namespace ts2x_Library.Label
             labeloption = ldop;
             visible = b;
             displayname = display;
-            if (Viss != null) { Visibles = Viss; }
+            if (visibles != null) { Visibles = visibles; }
         }
     }
 
@@ -533,11 +533,11 @@ namespace ts2x_Library.Label
         }
 
         public ElementItem Add(int n, int mode, int ptyid, string cap,
-            string display, int value, PropertyPeriods Viss, bool mul, int w, int h,
+            string display, int value, PropertyPeriods visibles, bool mul, int w, int h,
             LabelDataOption ldop, bool visible)
         {
             ElementItem item = new ElementItem(n, mode, ptyid, cap, display,
-                value, w, h, mul, ldop, visible, Viss);
+                value, w, h, mul, ldop, visible, visibles);
             this.Add(item);
             return item;
         }

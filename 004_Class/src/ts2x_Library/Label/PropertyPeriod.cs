@@ -44,7 +44,7 @@ namespace ts2x_Library.Label
             foreach (string str in strs)
             {
                 string[] strA = str.Split(',');
-                bool b = (strA[1].ToString() == "1" ? true : false);
+                bool b = strA[1] == "1";
                 AddPropertyPeriod(b, strA[0]);
             }
         }

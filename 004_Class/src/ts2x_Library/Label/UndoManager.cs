@@ -45,10 +45,10 @@ internal class UndoManager : List<EditorItems>
 		Printevent();
 	}
 
-	public void Resume(EditorItems sourceitems, EditorItems descource)
+	public void Resume(EditorItems sourceitems, EditorItems destitems)
 	{
-		descource.Clear();
-		descource.Assign(sourceitems);
+		destitems.Clear();
+		destitems.Assign(sourceitems);
 	}
 
 	public EditorItems Prior()

@@ -81,7 +81,7 @@ internal class labeleditor : Control
 			}
 			EditorItem item = labelitems.AddItem(Convert.ToInt32(values[0]), Convert.ToInt32(values[3]), Convert.ToInt32(values[4]), Convert.ToInt32(values[5]), Convert.ToInt32(values[6]));
 			item.Type = Convert.ToInt32(values[1]);
-			item.Property2 = Convert.ToInt32(values[2]);
+			item.Property = Convert.ToInt32(values[2]);
 			item.Caption = values[7];
 		}
 		Invalidate();
@@ -93,7 +93,7 @@ internal class labeleditor : Control
 		text.AppendLine("LABEL," + labelitems.LabelIndex + "," + labelitems.LVersion + "," + LabelWidth + "," + LabelHeight);
 		foreach (EditorItem item in labelitems)
 		{
-			text.AppendLine(item.Id + "," + item.Type + "," + item.Property2 + "," + item.X + "," + item.Y + "," + item.Rect.Width + "," + item.Rect.Height + "," + item.Caption);
+			text.AppendLine(item.Id + "," + item.Type + "," + item.Property + "," + item.X + "," + item.Y + "," + item.Rect.Width + "," + item.Rect.Height + "," + item.Caption);
 		}
 		File.WriteAllText(filename, text.ToString(), Encoding.UTF8);
 	}
@@ -165,7 +165,7 @@ internal class labeleditor : Control
 		foreach (EditorItem item in labelitems)
 		{
 			writer.Write((byte)item.Type);
-			writer.Write((byte)item.Property2);
+			writer.Write((byte)item.Property);
 			WriteWord(writer, item.X);
 			WriteWord(writer, item.Y);
 			WriteWord(writer, item.Rect.Width);
