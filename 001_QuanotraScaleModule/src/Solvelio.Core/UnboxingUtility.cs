@@ -177,8 +177,7 @@ namespace Solvelio.Core
             try
             {
 
-                bool tmp = UnboxingUtility.Unbox(row[column], defaultValue);
-                return tmp;
+                return UnboxingUtility.Unbox(row[column], defaultValue);
             }
             catch
             {

@@ -635,8 +635,7 @@ namespace ts2x_Library
                     {
                         if (Download(20004, ms, 0))
                         {
-                            bool z = Check(20008, buf, ref outbuffer, 0, 0);
-                            return z;
+                            return Check(20008, buf, ref outbuffer, 0, 0);
                         }
                     }
                     else
