@@ -43,7 +43,7 @@ namespace ts2x_Library
         private bool debug=false;
         private bool iserrask=false;
         private bool queryisautomatic=true;
-        private bool isCloseing=false;
+        private bool isClosing=false;
         private bool isComplete=true;
 
         //++++++++++++++++++++++++++++++++++
@@ -169,7 +169,7 @@ namespace ts2x_Library
         //++++++++++++++
         private void serialport_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            if (isCloseing)
+            if (isClosing)
             {
                 isComplete = true;
                 return;
@@ -656,7 +656,7 @@ namespace ts2x_Library
                     case CommunicationMode.cmCOM:
                         if (!serialport.IsOpen)
                         {
-                            isCloseing = false;
+                            isClosing = false;
                             isComplete = true;
                             serialport.DataReceived += new SerialDataReceivedEventHandler(serialport_DataReceived);                           
                             serialport.BaudRate = fbaudrate;
@@ -695,7 +695,7 @@ namespace ts2x_Library
             switch (fmode)
             {
                 case CommunicationMode.cmCOM:
-                    isCloseing = true;
+                    isClosing = true;
                     while (!isComplete) 
                         Application.DoEvents();
 
