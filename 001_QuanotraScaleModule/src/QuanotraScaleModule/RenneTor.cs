@@ -283,9 +283,7 @@ namespace Quanotra.RenneTor
                 request.AddHeader("content-type", "application/json");
                 request.AddParameter("application/json", body, ParameterType.RequestBody);
                 request.Timeout = timeout;
-                IRestResponse response = client.Execute(request);
-
-                return response;
+                return client.Execute(request);
 
             }
             catch (Exception e)

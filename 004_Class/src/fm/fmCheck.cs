@@ -277,7 +277,7 @@ namespace fm
         }
         public object Converttoobject(object e)
         {
-            return (object)e;
+            return e;
         }
         public bool ConvertData(ConvertType mode, DataType dtype, ref object value, ref byte[] buf, int offset, int count, int idec)
         {

@@ -277,8 +277,7 @@ namespace ts2x_Library
 
 		public Object Converttoobject(object e)
 		{
-			Object TOData = (Object)e;
-			return TOData;
+			return e;
 		}
 
 		public bool ConvertData(ConvertType mode, DataType dtype, ref object value, ref byte[] buf, int offset, int count, int idec)

@@ -985,8 +985,7 @@ namespace ts2x_Library
             byte[] outbuffer = new byte[256];
             if (Check(30025, buf, ref outbuffer, 0, 0))
             {
-                string txt = outbuffer[0].ToString("X") + outbuffer[1].ToString("X");
-                return txt;
+                return outbuffer[0].ToString("X") + outbuffer[1].ToString("X");
             }
             else
                 return "0";
