@@ -36,6 +36,7 @@ namespace QuanotraScaleModuleShow
                 {
                     arrProcess = Process.GetProcessesByName(sProcess + ".dll");
                 }
+                Array.Sort(arrProcess, (a, b) => (a.Id == Process.GetCurrentProcess().Id).CompareTo(b.Id == Process.GetCurrentProcess().Id));
                 for (int i = 0; i < arrProcess.Length; i++)
                 {
                     if (string.Equals(Process.GetCurrentProcess().MainModule.FileName, arrProcess[i].MainModule.FileName))

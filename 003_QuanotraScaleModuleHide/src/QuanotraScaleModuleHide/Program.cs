@@ -35,6 +35,7 @@ namespace QuanotraScaleModuleHide
                 {
                     runningProc = Process.GetProcessesByName(sProcess + ".dll");
                 }
+                Array.Sort(runningProc, (a, b) => (a.Id == Process.GetCurrentProcess().Id).CompareTo(b.Id == Process.GetCurrentProcess().Id));
 
                 for (int n = 0; n < runningProc.Length; n++)
                 {
