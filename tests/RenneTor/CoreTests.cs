@@ -41,6 +41,7 @@ namespace Quanotra.Tests.RenneTor
             Assert.True(UnboxingUtility.IsInt(3.00m, ref result));
             Assert.Equal(3, result);
             Assert.False(UnboxingUtility.IsInt(3.25m, ref result));
+            Assert.False(UnboxingUtility.IsInt(1.12345678901m, ref result));
             Assert.False(UnboxingUtility.IsInt("3.5"));
             Assert.True(UnboxingUtility.IsDecimal("3.5"));
             Assert.False(UnboxingUtility.IsBoolean("yes"));

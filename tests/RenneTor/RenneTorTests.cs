@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
+using System.Windows.Forms;
 using Quanotra.RenneTor;
 using Xunit;
 
@@ -27,11 +29,13 @@ namespace Quanotra.Tests.RenneTor
     [Collection("ScaleModule")]
     public class RenneTorTests : IDisposable
     {
+        private readonly ScaleModuleFixture fixture;
         private readonly StandIn module;
         private readonly Quanotra.RenneTor.RenneTor driver;
 
         public RenneTorTests(ScaleModuleFixture fixture)
         {
+            this.fixture = fixture;
             this.module = fixture.Module;
             this.driver = Open();
             this.module.SetWeight(0);
@@ -103,6 +107,24 @@ namespace Quanotra.Tests.RenneTor
             Assert.Contains(0, errors);
             this.driver.open("Scale");
             Assert.Equal(500, this.ReadWeight());
+        }
+
+        [Fact]
+        public void OpenFailsWhileTheModuleIsNotRunning()
+        {
+            this.module.Dispose();
+            System.Windows.Forms.Timer closeMessageBox = new System.Windows.Forms.Timer { Interval = 200 };
+            closeMessageBox.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList().ForEach(form => form.Close());
+            closeMessageBox.Start();
+            try
+            {
+                Assert.ThrowsAny<Exception>(() => this.driver.open("Scale"));
+            }
+            finally
+            {
+                closeMessageBox.Dispose();
+                this.fixture.Module = new StandIn("stubs/QuanotraScaleModule/bin/Debug/net10.0/QuanotraScaleModule", "", "listening");
+            }
         }
 
         [Fact]

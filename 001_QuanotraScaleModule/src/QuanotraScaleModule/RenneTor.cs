@@ -154,13 +154,15 @@ namespace Quanotra.RenneTor
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
+                throw;
             }
         }
         private static bool CheckIfProcessExist(string sProcess)
         {
+            Process[] processes = new Process[0];
             try
             {
-                Process[] processes = Process.GetProcessesByName(sProcess);
+                processes = Process.GetProcessesByName(sProcess);
                 if (processes.Length == 0)
                 {
                     return false;
@@ -179,6 +181,10 @@ namespace Quanotra.RenneTor
             {
                 MessageBox.Show(e.GetBaseException().Message);
                 return false;
+            }
+            finally
+            {
+                foreach (Process process in processes) process.Dispose();
             }
         }
         public void close()
@@ -242,7 +248,7 @@ namespace Quanotra.RenneTor
         }
         public void readWeight(out int weightData, int timeout)
         {
-            var response = Request("readweight", string.Empty, Method.GET, 500);
+            var response = Request("readweight", string.Empty, Method.GET, timeout);
 
             if (response.StatusCode == System.Net.HttpStatusCode.OK)
             {

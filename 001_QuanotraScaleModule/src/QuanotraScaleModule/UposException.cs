@@ -32,7 +32,10 @@ namespace Quanotra.RenneTor
 
         public UposException(int code)
         {
+            InitErrorDic();
             this.ErrorCode = code;
+            dicErrorCodeMessage.TryGetValue(code, out string message);
+            this.ErrorMessage = message;
         }
 
         public UposException(int code, string message)
@@ -43,6 +46,11 @@ namespace Quanotra.RenneTor
             this.ErrorMessage = message;
 
             dicErrorCodeMessage[ErrorCode] = message;
+        }
+
+        public override string Message
+        {
+            get { return this.ErrorMessage ?? base.Message; }
         }
     }
 }

@@ -217,7 +217,7 @@ namespace Solvelio.Core
             }
             else
             {
-                bool isInt = Convert.ToInt32(arr[1]) == 0;
+                bool isInt = arr[1].TrimEnd('0').Length == 0;
                 if (isInt)
                 {
                     result = Convert.ToInt32(arr[0]);
