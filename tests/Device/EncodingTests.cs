@@ -32,6 +32,7 @@ namespace Quanotra.Tests.Device
             Assert.Equal(123.45, this.FromBuffer(DataType.dtDOUBLE, new byte[] { 0, 0, 0x30, 0x39 }, 2));
             Assert.Equal(new byte[] { (byte)'A', (byte)'b', 0, 0 }, this.ToBuffer(DataType.dtASC, " Ab ", 4));
             Assert.Equal("Ab", this.FromBuffer(DataType.dtASC, new byte[] { (byte)'A', (byte)'b', 0, 0xFF }));
+            Assert.Equal("Äpfel", this.FromBuffer(DataType.dtASC, this.ToBuffer(DataType.dtASC, "Äpfel", this.encoding.GetStringLength("Äpfel"))));
             Assert.Equal(new byte[] { 0x00, 0x12, 0x34 }, this.ToBuffer(DataType.dtBCD, "1234", 3));
             Assert.Equal("001234", this.FromBuffer(DataType.dtBCD, new byte[] { 0x00, 0x12, 0x34 }));
             Assert.Equal(new byte[] { 0xFF, 0x12, 0x34 }, this.ToBuffer(DataType.dtBCDE, "001234", 3));

@@ -56,7 +56,7 @@ namespace Quanotra.Tests.TouchScale
         public void UpdateFirmwareDownloadsTheFilePageByPage()
         {
             string file = Path.Combine(Path.GetTempPath(), "firmware.bin");
-            File.WriteAllBytes(file, new byte[3 * 256 + 10]);
+            File.WriteAllBytes(file, new byte[0x2000 + 3 * 256 + 10]);
             List<string> progress = new List<string>();
             this.functions.ScaleProcess += (sender, e) => progress.Add(e.Position + "/" + e.Max);
             int seen = this.serial.Count;
@@ -67,6 +67,7 @@ namespace Quanotra.Tests.TouchScale
             this.serial.WaitFor("firmware: 4 pages received", seen);
             Assert.True(this.functions.UpdateFirmware(file));
             Assert.Equal(8, progress.Count);
+            new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
         }
 
         [Fact]
@@ -79,6 +80,7 @@ namespace Quanotra.Tests.TouchScale
             Task<bool> open = Task.Run(() => link.open());
             Assert.True(open.Wait(3000) && open.Result);
             Assert.True(Task.Run(() => link.close()).Wait(3000));
+            Assert.False(link.Write(new byte[] { 1 }, 0, 1));
         }
 
         [Fact]

@@ -139,6 +139,14 @@ namespace Quanotra.TouchScale
             tmr.Tick -= new EventHandler(tmr_Tick);
             tmr.Dispose();
             tmr = null;
+            gr.Dispose();
+            bmp.Dispose();
+            bb.Dispose();
+            pen.Dispose();
+            payfn1.Dispose();
+            payfn2.Dispose();
+            payfn3.Dispose();
+            paybr.Dispose();
         }
     }
 }

@@ -280,6 +280,8 @@ namespace Quanotra.TouchScale
             Graphics graphics = Graphics.FromImage(blank);
             graphics.Clear(Color.Black);
             TvDrawImage(blank, 0, 0, blank.Width, blank.Height);
+            graphics.Dispose();
+            blank.Dispose();
         }
     }
 }

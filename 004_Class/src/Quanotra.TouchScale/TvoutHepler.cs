@@ -51,6 +51,7 @@ namespace Quanotra.TouchScale
             {
                 if (value == null) return;
                 CurrentSecondDisplayPage.RefreshWeightInfo(value as TSWeightInfo);
+                if (myBitMap != null) myBitMap.Dispose();
                 myBitMap = ControlPaintEx.ControlToBitmap(CurrentSecondDisplayPage);
                 if (isSaveTvoutImage)
                 {

@@ -198,7 +198,7 @@ namespace ts2x_Library
 				}
 				tbuf[i] =  Buf[offset + i];
 			}
-			value = System.Text.Encoding.ASCII.GetString(tbuf, 0 , count);
+			value = System.Text.Encoding.Default.GetString(tbuf, 0 , count);
 			return true;
 		}
 

@@ -205,6 +205,7 @@ namespace ts2x_Library
                             tLen = serialport.Read(wbuf1, 0, BufLen);
                             ms.Write(wbuf1, 0, tLen);
                         }
+                        else break;
                     }
                     catch
                     {
@@ -393,7 +394,7 @@ namespace ts2x_Library
 				}
 			}
             
-			return bl;
+			return false;
 		}
 
 		//++++++++++++++
@@ -526,7 +527,7 @@ namespace ts2x_Library
                     {
                         serialport.Write(buffer, offset, count);
                     }
-                    return true;
+                    return serialport.IsOpen;
                 case CommunicationMode.cmUDP:
                     byte[] data = new byte[count];
                     Array.Copy(buffer, offset, data, 0, count);
@@ -669,6 +670,7 @@ namespace ts2x_Library
                             }
                             catch
                             {
+                                serialport.DataReceived -= new SerialDataReceivedEventHandler(serialport_DataReceived);
                                 return false;
                             }
 

@@ -281,7 +281,11 @@ namespace ts2x_Library
         public void open()
         {
             this.active = false;
-            if (!this.isFirstLoad) GetMcId(this.CommName);
+            if (!this.isFirstLoad)
+            {
+                this.isFirstLoad = true;
+                GetMcId(this.CommName);
+            }
             if (hlink.open())
             {
                 this.active = true;
@@ -422,7 +426,7 @@ namespace ts2x_Library
                 }
                 finally
                 {
-                    file1.Close();
+                    if (file1 != null) file1.Close();
                 }
             }
             finally
@@ -492,7 +496,7 @@ namespace ts2x_Library
                 }
                 finally
                 {
-                    file1.Close();
+                    if (file1 != null) file1.Close();
                 }
             }
             finally
@@ -532,7 +536,7 @@ namespace ts2x_Library
                 }
                 finally
                 {
-                    file1.Close();
+                    if (file1 != null) file1.Close();
                 }
             }
             finally
@@ -710,7 +714,7 @@ namespace ts2x_Library
             {
                 int offset = i * MAX_BUFFER_DATA_LEN;
                 int count = Math.Min(MAX_BUFFER_DATA_LEN, buf.Length - offset);
-                Write(buf, offset, count);
+                if (!Write(buf, offset, count)) return false;
             }
             return true;
         }

@@ -101,7 +101,10 @@ namespace ts2x_Library
 		public void Closefs()
 		{
 			if(m_ok)
+			{
 				fs.Close();
+				m_ok = false;
+			}
 		}
 
 	    private string logfilename;

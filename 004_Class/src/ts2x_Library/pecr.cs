@@ -257,6 +257,7 @@ namespace ts2x_Library {
      active = port1.IsOpen;
      break;
      case communicationOption.cmUDP:
+     if (udp1.Client == null) udp1 = new UdpClient();
      udp1.Connect(host, port);
      active = true;
      break;
@@ -275,6 +276,7 @@ namespace ts2x_Library {
     active = false;
     break;
    }
+   udp1.Close();
   }
   private bool WriteComm(communicationOption mode, byte[] wbuf, out byte[] desbuf, int count) {
    byte[] readBytes = new byte[BufLen];
@@ -322,7 +324,7 @@ namespace ts2x_Library {
         {
          if (pr.DataBuffer[0] == 2 || pr.DataBuffer[0] == 3)
          {
-          if (protocol.unpackage(mode, pr.DataBuffer, out desbuf, pr.BufferLength)) terminal = true;
+          if (protocol.unpackage(mode, pr.DataBuffer, out desbuf, pr.BufferLength)) return true;
          }
         }
        }
@@ -332,12 +334,13 @@ namespace ts2x_Library {
     }
     finally { if (rxms != null) rxms.Dispose(); }
    }
-   return true;
+   return false;
   }
   private bool WriteUdp(communicationOption mode, byte[] wbuf, out byte[] desbuf, int count) {
    int i = 0;
    byte[] db = new byte[BufLen];
    desbuf = null;
+   terminal = false;
    while (terminal == false) {
     if (i >= retrycnt) {
      return false;
@@ -442,7 +445,11 @@ namespace ts2x_Library {
     retrycnt = 2;
     while (true) {
      brinfo temp = br1.next();
-     if (temp == null) return false;
+     if (temp == null) {
+      retrycnt = oldrc;
+      baudrate = oldbr;
+      return false;
+     }
      temp.IsCheck = true;
      close();
      baudrate = temp.BaudRate;
@@ -555,12 +562,13 @@ namespace ts2x_Library {
    byte[] buffer = new byte[pagelen];
    Aclasencode encoding = new Aclasencode();
    pecr dev = new pecr();
+   FileStream fs = null;
    try {
     FileInfo info = new FileInfo(filename);
-    FileStream fs = info.Open(FileMode.Open, FileAccess.Read, FileShare.Read);
+    fs = info.Open(FileMode.Open, FileAccess.Read, FileShare.Read);
     int count = 0;
-    if (fs.Length % pagelen == 0) count = (int)fs.Length / pagelen;
-    else count = (int)(fs.Length / pagelen + 1);
+    if ((fs.Length - 0x2000) % pagelen == 0) count = (int)(fs.Length - 0x2000) / pagelen;
+    else count = (int)((fs.Length - 0x2000) / pagelen + 1);
     dev.CommName = portname;
     dev.BaudRate = 115200;
     dev.TimeOut = 500;
@@ -596,6 +604,7 @@ namespace ts2x_Library {
     }
     return true;
    } finally {
+    if (fs != null) fs.Close();
     dev.close();
     dev = null;
    }

@@ -299,7 +299,8 @@ namespace ts2x_Library.Label
             base.OnPaint(e);
             System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.BlanchedAlmond);
             e.Graphics.FillRectangle(brush, Rect);
-            e.Graphics.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.YellowGreen, 1), Rect);
+            brush.Dispose();
+            using (System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.YellowGreen, 1)) e.Graphics.DrawRectangle(pen, Rect);
         }
     }
 

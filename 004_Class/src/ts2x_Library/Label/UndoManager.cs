@@ -13,11 +13,11 @@ internal class UndoManager : List<EditorItems>
 		UndoOption undoOption = UndoOption.uoNULL;
 		if (base.Count > 0)
 		{
-			if (index == 0)
+			if (index == 0 && base.Count > 1)
 			{
 				undoOption = UndoOption.uoRedo;
 			}
-			else if (index == base.Count - 1)
+			else if (index == base.Count - 1 && index > 0)
 			{
 				undoOption = UndoOption.uoUndo;
 			}
